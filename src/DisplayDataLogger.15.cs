@@ -1,18 +1,12 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CustomControl.DataGridViewControl;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.IO.Ports;
 using System.Xml.Serialization;
-using OBD_ECU_JP;
 using System.Xml.XPath;
 using System.Security.AccessControl;
-using ScrollingChart.Context;
 using System.Data.SqlClient;
-using static OBD_ECU_JP.DisplayDataLogger;
-using DataLogger.Context;
-using Port.Context;
 using MoreLinq;
 using Microsoft.Win32;
 

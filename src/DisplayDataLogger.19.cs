@@ -1,8 +1,6 @@
-using ApplicationUpdater;
 using Nevron.Chart;
 using Nevron.Chart.WinForm;
 using Nevron.GraphicsCore;
-using SimpleWifi;
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO.Ports;
-using SimpleWifi;
 using System.Data;
 using System.Linq;
 using System.Globalization;
@@ -16,8 +15,6 @@ using Microsoft.Win32;
 using System.Media;
 using OxyPlot.WindowsForms;
 using System.Management;
-using AudioLibrary;
-using ApplicationUpdater;
 using System.Threading.Tasks.Dataflow;
 using System.Linq.Expressions;
 

@@ -1,15 +1,12 @@
 namespace Tortabex
 {
-    using SimpleWifi;
     using System;
     using System.Drawing;
     using System.Windows.Forms;
     using System.Windows.Forms.DataVisualization.Charting;
     using System.Windows.Forms.VisualStyles;
     using System.Management;
-    using ApplicationUpdater;
     using MoreLinq;
-    using System.Speech.Synthesis;
     using System.Threading.Tasks.Dataflow;
     using System.Linq;
     using System.ComponentModel;

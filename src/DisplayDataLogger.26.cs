@@ -11,11 +11,9 @@ using OxyPlot.Series;
 using Nevron.Chart;
 using Nevron.Chart.WinForm;
 using Nevron.GraphicsCore;
-using NevronChart = Nevron.Chart.WinForm.NChart;
 
 using MoreLinq;
 
-using AudioLibrary;
 
 namespace Tortabex
 {

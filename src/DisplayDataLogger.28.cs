@@ -9,13 +9,11 @@ namespace Tortabex
     using System.Runtime;
     using System.Management;
 
-    using ApplicationUpdater;
     using OxyPlot;
     using OxyPlot.Axes;
     using OxyPlot.Series;
     using Nevron.Chart;
     using Nevron.Chart.WinForm;
-    using AudioLibrary;
     using MoreLinq;
 
     public partial class DisplayDataLogger : Form

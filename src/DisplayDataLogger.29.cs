@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization;
 using System.Windows.Forms.DataVisualization.Charting;
-using SimpleWifi;
-using SimpleWifi.Win32.Interop;
 
 namespace Tortabex
 {

@@ -3,7 +3,6 @@
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using AudioLibrary;
 
 using MoreLinq;
 

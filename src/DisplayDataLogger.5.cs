@@ -185,14 +185,14 @@ namespace Tortabex
                 // The first series must be a LineSeries, and its Tag chooses the number format
                 // below.
                 var linedot = (LineSeries)plotView.ActualModel.Series[0];
-                if (linedot.ActualPoints.Count == 0) return;
+                if (linedot.Points.Count == 0) return;
                 // The cursor X, truncated, is used as an index into ActualPoints. This assumes
                 // point n sits at X = n. Out-of-range values are clamped to the first or last
                 // point, for example X = -3 gives point 0.
                 var x = (int)lineAnno.X;
-                if (x >= linedot.ActualPoints.Count) { x = linedot.ActualPoints.Count - 1; }
+                if (x >= linedot.Points.Count) { x = linedot.Points.Count - 1; }
                 else if (x < 0) { x = 0; }
-                var dataPoint = linedot.ActualPoints[x];
+                var dataPoint = linedot.Points[x];
                 if (textAnno != null)
                 {
                     // This offsets the label about 60 pixels right of the point, converted to data

@@ -9,7 +9,6 @@ using OxyPlot.Annotations;
 using System.ComponentModel.Design;
 using System.Globalization;
 
-using NevronChartWinForm = Nevron.Chart.WinForm.Controls.NChart;
 using OxyPlot.WindowsForms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Nevron.Chart;

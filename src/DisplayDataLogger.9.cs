@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using SimpleWifi;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using System.Globalization;

@@ -20,7 +20,6 @@ using System.Data.Sql;
 using System.Data.SqlClient;
 using Nevron.Chart.WinForm;
 using Timer = System.Timers.Timer;
-using ApplicationUpdater;
 using MoreLinq;
 using System.Collections.Concurrent;
 using System.Threading.Tasks.Dataflow;

@@ -8,7 +8,6 @@ using System.IO;
 using System.IO.MemoryMappedFiles;
 using MoreLinq;
 
-using SimpleWifi;
 using System.Management;
 using System.Resources;
 

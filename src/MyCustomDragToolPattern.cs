@@ -5,12 +5,8 @@ using System.Drawing;
 using System.Globalization;
 using Nevron.Chart;
 using Nevron.Chart.WinForm;
-using Nevron.Chart.JPEG;
 using Nevron.Chart.Windows;
 using Nevron.GraphicsCore;
-using Nevron.GraphicsCore.EMF;
-using Nevron.System;
-using Nevron.Chart.PNG;
 using System.Windows.Forms;
 
 

@@ -48,12 +48,12 @@ namespace Tortabex
                             var ser = ((LineSeries)series);
 
                             //calculate delta value
-                            var maxPoint = ((DataPointSeries)ser).ActualPoints.FirstOrDefault(point => point.X > maxX);
+                            var maxPoint = ((DataPointSeries)ser).Points.FirstOrDefault(point => point.X > maxX);
                             // FirstOrDefault returns the first point strictly right of each edge,
                             // not the nearest one; with no such point it yields a default point
                             // (0,0), so dragging past the last sample makes the slope come from
                             // zero.
-                            var minPoint = ((DataPointSeries)ser).ActualPoints.FirstOrDefault(point => point.X > minX);
+                            var minPoint = ((DataPointSeries)ser).Points.FirstOrDefault(point => point.X > minX);
                             var deltaY = maxPoint.Y - minPoint.Y;
 
                             //SLOPE

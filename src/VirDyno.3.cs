@@ -731,18 +731,18 @@ namespace Tortabex
                 TextAnnotation text = (TextAnnotation)plotView.ActualModel.Annotations.FirstOrDefault(annotation => annotation.Tag as string == "Value");
 
                 LineSeries series = (LineSeries)plotView.ActualModel.Series[0];
-                if (series.ActualPoints.Count == 0)
+                if (series.Points.Count == 0)
                     return;
 
                 // The line's X value, truncated to an integer, is used as an index into the first
                 // series' points and clamped to the valid range. For example, X = 7.9 reads point
                 // 7, and X = -2 reads point 0.
                 int i = (int)line.X;
-                if ((int)line.X >= series.ActualPoints.Count)
-                    i = series.ActualPoints.Count - 1;
+                if ((int)line.X >= series.Points.Count)
+                    i = series.Points.Count - 1;
                 else if ((int)line.X < 0)
                     i = 0;
-                DataPoint point = series.ActualPoints[i];
+                DataPoint point = series.Points[i];
 
                 if (text != null)
                 {

@@ -20,7 +20,6 @@ using System.Drawing.Drawing2D;
 using Nevron.Chart;
 using Nevron.Chart.WinForm;
 using System.Linq;
-using AudioLibrary;
 using System.Net.NetworkInformation;
 using System.Runtime.Remoting.Contexts;
 
