@@ -3,6 +3,7 @@
 // and points. Axis pixel/value conversions are the linear map over the inner plot area (positions
 // in percent: the area's Position of the control, the InnerPlotPosition of the area), and HitTest
 // finds the nearest point of an enabled series within a few pixels. Nothing is drawn.
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Globalization;
@@ -236,7 +237,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             return max > min ? max : min + 1;
         }
 
-        private System.Collections.Generic.IEnumerable<double> DataValues()
+        private IEnumerable<double> DataValues()
         {
             foreach (Series series in area.Chart.Series)
             {
