@@ -34,6 +34,13 @@ namespace Tortabex
             this.fuel_file_1 = new System.Windows.Forms.CheckBox();
             this.Injector_file_1 = new System.Windows.Forms.CheckBox();
             this.ignition_file_1 = new System.Windows.Forms.CheckBox();
+            this.buka_map_file = new System.Windows.Forms.Button();
+            this.buka_map_file_1 = new System.Windows.Forms.Button();
+            this.pilih_kirim_remote = new System.Windows.Forms.ComboBox();
+            this.kirim_map_remote = new System.Windows.Forms.Button();
+            this.pilih_map_logger = new System.Windows.Forms.ComboBox();
+            this.pilih_player_chart = new System.Windows.Forms.CheckBox();
+            this.buka_log = new System.Windows.Forms.Button();
             this.utama = new System.Windows.Forms.TableLayoutPanel();
             this.dgv_base_map_ecu = new System.Windows.Forms.DataGridView();
             this.dgv_fuel_ecu = new System.Windows.Forms.DataGridView();
@@ -201,6 +208,7 @@ namespace Tortabex
             this.panel_file.Controls.Add(this.fuel_file);
             this.panel_file.Controls.Add(this.Injector_file);
             this.panel_file.Controls.Add(this.ignition_file);
+            this.panel_file.Controls.Add(this.buka_map_file);
             this.panel_file.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel_file.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.panel_file.Margin = new System.Windows.Forms.Padding(0);
@@ -213,6 +221,7 @@ namespace Tortabex
             this.panel_file1.Controls.Add(this.fuel_file_1);
             this.panel_file1.Controls.Add(this.Injector_file_1);
             this.panel_file1.Controls.Add(this.ignition_file_1);
+            this.panel_file1.Controls.Add(this.buka_map_file_1);
             this.panel_file1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel_file1.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.panel_file1.Margin = new System.Windows.Forms.Padding(0);
@@ -221,6 +230,8 @@ namespace Tortabex
             // 
             // panel_remote
             // 
+            this.panel_remote.Controls.Add(this.pilih_kirim_remote);
+            this.panel_remote.Controls.Add(this.kirim_map_remote);
             this.panel_remote.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel_remote.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.panel_remote.Margin = new System.Windows.Forms.Padding(0);
@@ -229,6 +240,9 @@ namespace Tortabex
             // 
             // panel_data_logger
             // 
+            this.panel_data_logger.Controls.Add(this.pilih_map_logger);
+            this.panel_data_logger.Controls.Add(this.pilih_player_chart);
+            this.panel_data_logger.Controls.Add(this.buka_log);
             this.panel_data_logger.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel_data_logger.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.panel_data_logger.Margin = new System.Windows.Forms.Padding(0);
@@ -318,6 +332,67 @@ namespace Tortabex
             this.ignition_file_1.Name = "ignition_file_1";
             this.ignition_file_1.Text = "Ignition";
             this.ignition_file_1.Click += new System.EventHandler(this.ignition_file_1_Click);
+            // 
+            // buka_map_file
+            // 
+            this.buka_map_file.Name = "buka_map_file";
+            this.buka_map_file.Size = new System.Drawing.Size(150, 23);
+            this.buka_map_file.Text = "Open Map File 1";
+            this.buka_map_file.Click += new System.EventHandler(this.buka_map_file_Click);
+            // 
+            // buka_map_file_1
+            // 
+            this.buka_map_file_1.Name = "buka_map_file_1";
+            this.buka_map_file_1.Size = new System.Drawing.Size(150, 23);
+            this.buka_map_file_1.Text = "Open Map File 2";
+            this.buka_map_file_1.Click += new System.EventHandler(this.buka_map_file_1_Click);
+            // 
+            // pilih_kirim_remote
+            // 
+            this.pilih_kirim_remote.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.pilih_kirim_remote.Items.AddRange(new object[] {
+            "File 1 Fuel Correction",
+            "File 1 Base Map",
+            "File 1 Ignition",
+            "File 1 Injector",
+            "File 2 Fuel Correction",
+            "File 2 Base Map",
+            "File 2 Ignition",
+            "File 2 Injector"});
+            this.pilih_kirim_remote.Name = "pilih_kirim_remote";
+            this.pilih_kirim_remote.SelectedIndex = 0;
+            this.pilih_kirim_remote.Size = new System.Drawing.Size(190, 21);
+            // 
+            // kirim_map_remote
+            // 
+            this.kirim_map_remote.Name = "kirim_map_remote";
+            this.kirim_map_remote.Size = new System.Drawing.Size(150, 23);
+            this.kirim_map_remote.Text = "Send to Remote";
+            this.kirim_map_remote.Click += new System.EventHandler(this.kirim_map_remote_Click);
+            // 
+            // pilih_map_logger
+            // 
+            this.pilih_map_logger.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.pilih_map_logger.Items.AddRange(new object[] {
+            "ECU Map",
+            "Map File 1",
+            "Map File 2"});
+            this.pilih_map_logger.Name = "pilih_map_logger";
+            this.pilih_map_logger.SelectedIndex = 1;
+            this.pilih_map_logger.Size = new System.Drawing.Size(150, 21);
+            // 
+            // pilih_player_chart
+            // 
+            this.pilih_player_chart.AutoSize = true;
+            this.pilih_player_chart.Checked = true;
+            this.pilih_player_chart.Name = "pilih_player_chart";
+            this.pilih_player_chart.Text = "Play on charts";
+            // 
+            // buka_log
+            // 
+            this.buka_log.Name = "buka_log";
+            this.buka_log.Size = new System.Drawing.Size(150, 23);
+            this.buka_log.Text = "Open Log";
             // 
             // utama
             // 
@@ -632,6 +707,13 @@ namespace Tortabex
         private System.Windows.Forms.CheckBox fuel_file_1;
         private System.Windows.Forms.CheckBox Injector_file_1;
         private System.Windows.Forms.CheckBox ignition_file_1;
+        private System.Windows.Forms.Button buka_map_file;
+        private System.Windows.Forms.Button buka_map_file_1;
+        private System.Windows.Forms.ComboBox pilih_kirim_remote;
+        private System.Windows.Forms.Button kirim_map_remote;
+        private System.Windows.Forms.ComboBox pilih_map_logger;
+        private System.Windows.Forms.CheckBox pilih_player_chart;
+        private System.Windows.Forms.Button buka_log;
         private System.Windows.Forms.TableLayoutPanel utama;
         private System.Windows.Forms.DataGridView dgv_base_map_ecu;
         private System.Windows.Forms.DataGridView dgv_fuel_ecu;

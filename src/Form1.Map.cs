@@ -27,9 +27,10 @@ namespace Tortabex
         /// <summary>
         /// Fills a map set's grids from the map block: cell (row, column) is element row * 61 +
         /// column. Base map in hundredths, fuel correction a signed percent, injector timing in
-        /// degrees, ignition in half degrees over every other RPM column.
+        /// degrees, ignition in half degrees over every other RPM column. The block goes by
+        /// reference: Mono refuses to pass a value of its size as an argument.
         /// </summary>
-        public unsafe void isi_map(int set, CalnotixDataStructure.coreJ6_t map)
+        public unsafe void isi_map(int set, in CalnotixDataStructure.coreJ6_t map)
         {
             DataGridView[] dgv = tabel_map(set);
             for (int row = 0; row < CalnotixDataStructure.TPS_POINTS; row++)

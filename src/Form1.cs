@@ -31,6 +31,7 @@ namespace Tortabex
             {
                 buat_tabel_map(map[i], i % 4 == 3 ? 31 : 61);
             }
+            buat_menu_ecu();
         }
 
         public CultureInfo bahasa()
@@ -72,11 +73,6 @@ namespace Tortabex
             table_live.Visible = false;
             menu_smart_tuning.Visible = false;
             menu_auto_tuning.Visible = false;
-        }
-
-        private void leave()
-        {
-            perlu_save = 0;
         }
 
         private void lanjut_echo()

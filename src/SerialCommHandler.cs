@@ -135,9 +135,8 @@ namespace Tortabex
                     {
                         lineDataBuffer.Enqueue(subData.ToList());
                     }
-                    startIndex = index;
+                    startIndex = index + 1;
                 }
-                startIndex = arrayData.Last();
                 // Bytes after the last line feed stay buffered, so a line split across two reads
                 // is joined.
                 rawData.RemoveRange(0, startIndex);

@@ -156,5 +156,53 @@ namespace Tortabex.Properties {
                 this["Signal_Strength"] = value;
             }
         }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("WIFI")]
+        public string EcuConnectionType {
+            get {
+                return ((string)(this["EcuConnectionType"]));
+            }
+            set {
+                this["EcuConnectionType"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string EcuPortName {
+            get {
+                return ((string)(this["EcuPortName"]));
+            }
+            set {
+                this["EcuPortName"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string EcuHost {
+            get {
+                return ((string)(this["EcuHost"]));
+            }
+            set {
+                this["EcuHost"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int EcuPort {
+            get {
+                return ((int)(this["EcuPort"]));
+            }
+            set {
+                this["EcuPort"] = value;
+            }
+        }
     }
 }

@@ -50,7 +50,7 @@ namespace Tortabex.Protocol
             this.cal_t_size = Marshal.SizeOf(typeof(Tortabex.Protocol.CalnotixDataStructure.cal_t));
         }
 
-        public byte[] GetBytesArray(Tortabex.Protocol.CalnotixDataStructure.coreJ6_t core)
+        public byte[] GetBytesArray(in Tortabex.Protocol.CalnotixDataStructure.coreJ6_t core)
         {
             return this.getBytes<Tortabex.Protocol.CalnotixDataStructure.coreJ6_t>(core);
         }
@@ -81,12 +81,14 @@ namespace Tortabex.Protocol
         /// come out in the machine's native byte order, because the bytes are copied straight from
         /// unmanaged memory.
         /// </summary>
-        private byte[] getBytes<T>(T str) where T: struct
+        private byte[] getBytes<T>(in T str) where T: struct
         {
-            int size = Marshal.SizeOf(str);
+            // The block goes by reference and boxed: Mono refuses to pass a value of 10,000 bytes
+            // or more (the map block) as an argument.
+            int size = Marshal.SizeOf((object)str);
             byte[] destination = new byte[size];
             IntPtr ptr = Marshal.AllocHGlobal(size);
-            Marshal.StructureToPtr(str, ptr, true);
+            Marshal.StructureToPtr((object)str, ptr, true);
             Marshal.Copy(ptr, destination, 0, size);
             // Unmanaged memory is not collected, so the buffer must be freed once the bytes have
             // been copied out.
@@ -102,7 +104,7 @@ namespace Tortabex.Protocol
         private T fromBytes<T>(byte[] arr) where T: struct
         {
             T local = Activator.CreateInstance<T>();
-            int length = Marshal.SizeOf(local);
+            int length = Marshal.SizeOf(typeof(T));
             IntPtr ptr = Marshal.AllocHGlobal(length);
             Marshal.Copy(arr, 0, ptr, length);
             // PtrToStructure returns a boxed copy, so the result has to be reassigned rather than

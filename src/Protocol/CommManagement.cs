@@ -19,8 +19,6 @@ namespace Tortabex.Protocol
                 serialComBusy = value;
                 if (value == true)
                 {
-                    // activeLiveData is only set by BulkCommandProcess, so setting the flag before
-                    // any bulk command run throws.
                     activeLiveData.InstanceStatus = "Busy";
                 }
                 else
@@ -30,7 +28,8 @@ namespace Tortabex.Protocol
             }
         }
 
-        LiveData activeLiveData;
+        // Until a bulk command run sets its own, the status goes to this one.
+        LiveData activeLiveData = new LiveData();
         int commandOut = 0;
         public int CommandOut { get => commandOut; set => commandOut = value; }
 
@@ -160,10 +159,12 @@ namespace Tortabex.Protocol
      
         /// <summary>
         /// Sends one command and gathers reply text until endReply appears or the timeout expires.
-        /// The send is repeated once if no data arrives.
+        /// The send is repeated once if no data arrives. Returns the reply's lines before endReply,
+        /// or null when it did not come whole.
         /// </summary>
-        public void BulkReceiveProcess(int command, string param, string endReply, TimeSpan timeSpan, LiveData liveData, int delayTask = 100)
+        public string[] BulkReceiveProcess(int command, string param, string endReply, TimeSpan timeSpan, LiveData liveData, int delayTask = 100)
         {
+            string[] lines = null;
             var tokenSource = new System.Threading.CancellationTokenSource(timeSpan);
             try
             {
@@ -211,7 +212,7 @@ namespace Tortabex.Protocol
 
                         }
                         Console.WriteLine("BulkReceive Complete");
-                        ProcessBulkReceiveMessage(command, bulkReceiveBuffer.Trim(new char[] { '\r', '\n' }),parameter);
+                        lines = ProcessBulkReceiveMessage(command, bulkReceiveBuffer.Substring(0, bulkReceiveBuffer.IndexOf(endReply)), parameter);
                         bulkReceiveBuffer = "";
                     }
                     catch (OperationCanceledException)
@@ -229,6 +230,7 @@ namespace Tortabex.Protocol
                 t.Wait();
                 handlerComm.BulkReceive = false;
                 SerialComBusy = false;
+                return lines;
             }
             finally
             {
@@ -240,14 +242,23 @@ namespace Tortabex.Protocol
         /// <summary>
         /// Splits the reply into non-empty lines. CRLF leaves empty entries, and those are dropped.
         /// </summary>
-        private void ProcessBulkReceiveMessage(int command, string payload, object parameter) {
-            string[] splitNewLine;
+        private string[] ProcessBulkReceiveMessage(int command, string payload, object parameter) {
+            string[] splitNewLine = null;
             if (payload != null)
             {
                 splitNewLine = payload.Split(new char[] { '\r', '\n' });
 
                           splitNewLine = splitNewLine.Where(x => !string.IsNullOrEmpty(x)).ToArray();
             }
+            return splitNewLine;
+        }
+
+        /// <summary>
+        /// Text received in bulk-receive mode, added to the buffer BulkReceiveProcess waits on.
+        /// </summary>
+        public void BulkReceiveData(string text)
+        {
+            bulkReceiveBuffer += text;
         }
 
         /// <summary>

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+
+namespace Tortabex
+{
+    /// <summary>
+    /// Opens the data-logger viewer on a log file or on a log read from the ECU.
+    /// </summary>
+    public partial class Form1
+    {
+        private void buka_log_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            openFileDialog1.Title = "Open Data Logger";
+            openFileDialog1.Filter = "Data Logger File (*.txt)|*.txt";
+            string a = Properties.Settings.Default.MySettingDataLogger;
+            if (Directory.Exists(a))
+            {
+                openFileDialog1.InitialDirectory = a;
+            }
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                buka_data_logger(File.ReadAllLines(openFileDialog1.FileName), openFileDialog1.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Opens the viewer on log lines of the form SAVE_ECU writes (fields 0-5 separated by ;),
+        /// taking fields 6-9 from the map set chosen in the data-logger section. Returns null when
+        /// that set holds no map yet.
+        /// </summary>
+        public DisplayDataLogger buka_data_logger(IEnumerable<string> baris, string nama_file)
+        {
+            int set = pilih_map_logger.SelectedIndex;
+            if (set == 0 && !sudah_get_map_emap)
+            {
+                MessageBox.Show(res_man.GetString("get_map_dulu", cul));
+                return null;
+            }
+            DataGridView[] map = tabel_map(set);
+            data_logger = new List<string>();
+            foreach (string line in baris)
+            {
+                string[] field = line.Split(';');
+                int tps, rpm;
+                if (field.Length < 6 || !int.TryParse(field[0], out tps) || !int.TryParse(field[1], out rpm))
+                {
+                    continue;
+                }
+                tps = Math.Min(Math.Max(tps, 0), 20);
+                rpm = Math.Min(Math.Max(rpm, 0), 60);
+                for (int i = 0; i < 6; i++)
+                {
+                    data_logger.Add(field[i].Trim());
+                }
+                data_logger.Add(Convert.ToString(map[1].Rows[tps].Cells[rpm].Value));
+                data_logger.Add(Convert.ToString(map[0].Rows[tps].Cells[rpm].Value));
+                data_logger.Add(Convert.ToString(map[2].Rows[tps].Cells[rpm].Value));
+                data_logger.Add(Convert.ToString(map[3].Rows[tps].Cells[rpm / 2].Value));
+            }
+
+            DisplayDataLogger logger = new DisplayDataLogger(this);
+            logger.tujuan_save(set);
+            logger.matikan_value_changed();
+            logger.DgvMapT(map[1], map[0], map[2], map[3]);
+            logger.DGVFuel(map[1]);
+            logger.DGVIgn(map[3]);
+            logger.aktifkan_value_changed();
+            logger.NamaFile(nama_file);
+            logger.Show();
+            return logger;
+        }
+    }
+}
