@@ -290,7 +290,7 @@ namespace Tortabex
 
         /// <summary>
         /// Pattern rows 1 to 19 (hundredths of a percent) into the grid's rows 0 to 18, as
-        /// "-12.50%".
+        /// "-12.50%", and into the pattern surface.
         /// </summary>
         private void isi_pattern()
         {
@@ -301,6 +301,7 @@ namespace Tortabex
                     dgv_pattern.Rows[row].Cells[col].Value = (data_ecu.Pattern[row + 1, col] / 100.0).ToString("0.00", CultureInfo.InvariantCulture) + "%";
                 }
             }
+            isi_surface(dgv_pattern);
         }
 
         /// <summary>

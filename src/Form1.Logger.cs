@@ -66,7 +66,8 @@ namespace Tortabex
         }
 
         /// <summary>
-        /// Copies a grid the viewer hands back into one map of a set and marks the set changed.
+        /// Copies a grid the viewer hands back into one map of a set (and its surface) and marks the
+        /// set changed.
         /// </summary>
         private void ambil_dari_logger(DataGridView dgv, int set, int jenis)
         {
@@ -78,6 +79,7 @@ namespace Tortabex
                     tujuan.Rows[row].Cells[col].Value = dgv.Rows[row].Cells[col].Value;
                 }
             }
+            isi_surface(tujuan);
             perlu_save |= 1 << set;
         }
 

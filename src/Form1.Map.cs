@@ -27,8 +27,8 @@ namespace Tortabex
         /// <summary>
         /// Fills a map set's grids from the map block: cell (row, column) is element row * 61 +
         /// column. Base map in hundredths, fuel correction a signed percent, injector timing in
-        /// degrees, ignition in half degrees over every other RPM column. The block goes by
-        /// reference: Mono refuses to pass a value of its size as an argument.
+        /// degrees, ignition in half degrees over every other RPM column; then the set's surfaces.
+        /// The block goes by reference: Mono refuses to pass a value of its size as an argument.
         /// </summary>
         public unsafe void isi_map(int set, in CalnotixDataStructure.coreJ6_t map)
         {
@@ -47,6 +47,7 @@ namespace Tortabex
                     }
                 }
             }
+            isi_surface_set(set);
         }
 
         /// <summary>

@@ -30,8 +30,12 @@ namespace Tortabex
             for (int i = 0; i < map.Length; i++)
             {
                 buat_tabel_map(map[i], i % 4 == 3 ? 31 : 61);
+                // An edit in a grid (by hand or by a drag tool) marks its map set changed.
+                int set = i / 4;
+                map[i].CellValueChanged += delegate { perlu_save |= 1 << set; };
             }
             buat_menu_ecu();
+            buat_surface();
         }
 
         public CultureInfo bahasa()

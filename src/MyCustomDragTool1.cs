@@ -382,8 +382,9 @@ namespace Tortabex
             {
                 pernah_data_point = true;
                 // With near_value set, callouts show the hovered cell and up to eight neighbours;
-                // each neighbour is added only when its column or row lies inside the 61 x 21
-                // range implied by the checks rpm1 >= 1, rpm1 <= 59, tps1 >= 1 and tps1 <= 19.
+                // each neighbour is added only when its column lies inside the surface's columns
+                // and its row inside the 21 rows (rpm1 >= 1, rpm1 < GridSizeX - 1, tps1 >= 1 and
+                // tps1 <= 19).
                 if (near_value)
                 {
                     int num = result.DataPointIndex;
@@ -438,7 +439,7 @@ namespace Tortabex
                     }
 
 
-                    if (rpm1 <= 59)
+                    if (rpm1 < surface1.Data.GridSizeX - 1)
                     {
                         double value_right = (double)surface1.Data.GetValue(rpm1 + 1, tps1);
                         if ((int)surface1.StepX == 267)
@@ -502,7 +503,7 @@ namespace Tortabex
                         catch (Exception)
                         {
                         }
-                        if (rpm1 <= 59)
+                        if (rpm1 < surface1.Data.GridSizeX - 1)
                         {
                             double value_right_bawah = (double)surface1.Data.GetValue(rpm1 + 1, tps1 + 1);
                             if ((int)surface1.StepX == 267)
@@ -570,7 +571,7 @@ namespace Tortabex
                         catch (Exception)
                         {
                         }
-                        if (rpm1 <= 59)
+                        if (rpm1 < surface1.Data.GridSizeX - 1)
                         {
                             double value_right_atas = (double)surface1.Data.GetValue(rpm1 + 1, tps1 - 1);
                             if ((int)surface1.StepX == 267)

@@ -208,7 +208,7 @@ namespace Tortabex
                     int x = idx / 19; //rpm
                     int y = idx - (x * 19); //tps
                     int rpm = 1000;
-                    // Column x is shown as 1000 + 250 * x; column 4 shows RPM 5000.
+                    // Column x is shown as 1000 + 250 * x; column 4 shows RPM 2000.
                     rpm = (x * 250) + 1000;
                     int tps = 2; // di rubah ke int
                     // Row 0 is labelled TPS 2 and row y >= 1 as 5 * y, so row 3 reads TPS 15.
@@ -309,7 +309,7 @@ namespace Tortabex
                     tps1 = index - (rpm1 * 19);
                     // Each neighbour is added only if its column or row exists; the checks let 61
                     // columns (0..60) and 19 rows (0..18) take neighbours, so a corner point gets
-                    // three callouts and an inner point nine.
+                    // four callouts (itself and three neighbours) and an inner point nine.
                     if (rpm1 >= 1)
                     {
                         double per_kiri_bawah = (double)surface1.Data.GetValue(rpm1 - 1, tps1);
