@@ -11,6 +11,7 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing.Drawing2D;
+using static Tortabex.Form1;
 
 namespace Tortabex {
     public partial class DisplayDataLogger : System.Windows.Forms.Form
@@ -290,7 +291,7 @@ namespace Tortabex {
         /// <remarks>
         /// The upper-left most selected cell is used as the starting point.
         /// </remarks>
-        private DataGridViewCell GetStartCell(DataGridView dgView) {
+        internal DataGridViewCell GetStartCell(DataGridView dgView) {
             // Returns null when nothing is selected. The paste methods check the selection before
             // calling.
             if (dgView.SelectedCells.Count == 0)
@@ -332,7 +333,7 @@ namespace Tortabex {
         /// [1] [Value1] [Value2] [ValueN]
         /// [n] [Value1] [Value2] [ValueN]
         /// </returns>
-        private Dictionary<Int32, Dictionary<Int32, String>> ClipBoardValues(String clipboardValue) {
+        internal Dictionary<Int32, Dictionary<Int32, String>> ClipBoardValues(String clipboardValue) {
             Dictionary<Int32, Dictionary<Int32, String>> copyValues = new Dictionary<Int32, Dictionary<Int32, String>>();
 
             // Rows are split on '\n' and cells on '\t'. An empty string gives one row holding one
@@ -357,7 +358,8 @@ namespace Tortabex {
 
         //BACKGROUND WORKER
         private void background_set_fuel_DoWork(object sender, DoWorkEventArgs e) {
-            // Runs on a worker thread, so cell values are written through Invoke on the UI thread.
+            // background_copy's DoWork hands this to the form's thread (see the constructor); the
+            // Invoke calls below then run at once.
             BackgroundWorker worker = sender as BackgroundWorker;
             string task = (string)e.Argument;
             switch (task) {

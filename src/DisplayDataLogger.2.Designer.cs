@@ -65,6 +65,21 @@ namespace Tortabex
 
         private void dgv_live_MouseDown( object sender, MouseEventArgs e )
         {
+            // Mono's DataGridView also moves the selection on a right click. The selected cells
+            // are selected again once the click is handled, so the context menu acts on them.
+            DataGridView dgv = (DataGridView)sender;
+            if (e.Button == MouseButtons.Right && dgv.SelectedCells.Count > 1)
+            {
+                DataGridViewCell[] seleksi = new DataGridViewCell[dgv.SelectedCells.Count];
+                dgv.SelectedCells.CopyTo(seleksi, 0);
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    foreach (DataGridViewCell cell in seleksi)
+                    {
+                        cell.Selected = true;
+                    }
+                });
+            }
         }
 
         private void dgv_live_CellClick(object sender, DataGridViewCellEventArgs e)

@@ -1683,8 +1683,8 @@ namespace Tortabex
             TABEL_SAVE_CANCEL.ColumnCount = 1; TABEL_SAVE_CANCEL.RowCount = 2;
             TABEL_SAVE_CANCEL.Margin = new Padding(0, 0, 0, 0);
 
-            TABEL_SAVE_CANCEL.RowStyles.Add(new ColumnStyle(SizeType.Percent, 50));
-            TABEL_SAVE_CANCEL.RowStyles.Add(new ColumnStyle(SizeType.Percent, 50));
+            TABEL_SAVE_CANCEL.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
+            TABEL_SAVE_CANCEL.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
             TABEL_SAVE_CANCEL.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
 
             //save1

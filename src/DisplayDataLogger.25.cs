@@ -1,3 +1,5 @@
+using static Tortabex.Form1;
+
 namespace Tortabex
 {
     using System;

@@ -13,6 +13,7 @@ using Nevron.Chart.WinForm;
 using Nevron.GraphicsCore;
 
 using MoreLinq;
+using static Tortabex.Form1;
 
 
 namespace Tortabex

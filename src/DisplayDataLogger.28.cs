@@ -130,7 +130,7 @@ namespace Tortabex
                     try
                     {
                         double y = System.Convert.ToDouble(_afrSeries.Points[i].Y);
-                        if (y > maxAfr - 2)
+                        if (y > max_afr - 2)
                         {
                             max_afr = (int)y + 2;
                             if (max_afr > 20)

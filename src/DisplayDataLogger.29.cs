@@ -17,8 +17,8 @@ namespace Tortabex
         /// </summary>
         private void chart_besar_checked_true(int posisi){
             int p = 0;
-            // Only rows 0 to 4 are rewritten here. Rows from 5 up keep whatever style they had.
-            for (int i = 0; i < 5; i++)
+            // Rows 0 to 5, the six live tables, are rewritten here.
+            for (int i = 0; i < 6; i++)
             {
                 // p only moves forward on a match, so data must hold the shown row indices in
                 // ascending order. If they are out of order, the later rows are never matched and

@@ -277,11 +277,11 @@ namespace Tortabex
 
                             if ((nilai_batery == 5) || (nilai_batery == 6))
                             {
-                                if (nilai_batery1 == 5)
+                                if (nilai_batery == 5)
                                 {
                                     meter_bat.Led3ColorOn = System.Drawing.Color.Green;
                                 }
-                                else if (nilai_batery1 >= 6)
+                                else if (nilai_batery >= 6)
                                 {
                                     meter_bat.Led3ColorOn = System.Drawing.Color.Red;
                                 }

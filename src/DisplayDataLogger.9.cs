@@ -188,21 +188,22 @@ namespace Tortabex
 
         /// <summary>
         /// Runs a linear fill between the first and last selected cell of each column, then of each
-        /// row, in the 21 x 61 fuel grid. Cells between the two ends are overwritten whether they
+        /// row, over the grid's own rows and columns (the viewer's 21 x 61 fuel grid, the virtual
+        /// dyno's one-row grid). Cells between the two ends are overwritten whether they
         /// are selected or not. A column or row with no selection is left as it is. With a single
         /// selected cell both bounds match and the fill loop does not run.
         /// </summary>
-        private void interpolasi_fuel(DataGridView dgv)
+        internal void interpolasi_fuel(DataGridView dgv)
         {
             // column
-            for (int colIndex = 0; colIndex < 61; colIndex++)
+            for (int colIndex = 0; colIndex < dgv.ColumnCount; colIndex++)
             {
-                int colMaxValue = 21;
+                int colMaxValue = dgv.RowCount;
                 int colMinValue = -1;
       
                 // When the scan ends, colMaxValue holds the lowest selected row index and
                 // colMinValue the highest.
-                for (int rowIndex = 0; rowIndex < 21; rowIndex++)
+                for (int rowIndex = 0; rowIndex < dgv.RowCount; rowIndex++)
                 {
                     var selected = dgv.Rows[rowIndex].Cells[colIndex].Selected;
                     if (selected)
@@ -221,7 +222,7 @@ namespace Tortabex
                     }
                 }
                  
-                if (colMaxValue != 21 && colMinValue != -1)
+                if (colMaxValue != dgv.RowCount && colMinValue != -1)
                 {
                     // Cells are parsed with the invariant culture, so they must hold dot-decimal
                     // text.
@@ -253,12 +254,12 @@ namespace Tortabex
             }
 
             // row
-            for (int rowIndex = 0; rowIndex < 21; rowIndex++)
+            for (int rowIndex = 0; rowIndex < dgv.RowCount; rowIndex++)
             {
-                int rowMaxValue = 61;
+                int rowMaxValue = dgv.ColumnCount;
                 int rowMinValue = -1;
 
-                for (int colIndex = 0; colIndex < 61; colIndex++)
+                for (int colIndex = 0; colIndex < dgv.ColumnCount; colIndex++)
                 {
                     var selected = dgv.Rows[rowIndex].Cells[colIndex].Selected;
                     if (selected)
@@ -277,7 +278,7 @@ namespace Tortabex
                     }
                 }
 
-                if (rowMaxValue != 61 && rowMinValue != -1)
+                if (rowMaxValue != dgv.ColumnCount && rowMinValue != -1)
                 {
                     Double maxVal_row = Convert.ToDouble(dgv.Rows[rowIndex].Cells[rowMinValue].Value, CultureInfo.InvariantCulture);
                     Double minVal_row = Convert.ToDouble(dgv.Rows[rowIndex].Cells[rowMaxValue].Value, CultureInfo.InvariantCulture);

@@ -1062,9 +1062,16 @@ namespace Tortabex
                 // This runs every time the form loses focus and sets limits for the whole process,
                 // not just this form. The values are in bytes: 750000 is about 732 KB and 150000
                 // is about 146 KB. The handler is an anonymous delegate with no stored reference,
-                // so it cannot be unsubscribed later.
-                formInstance.MaxWorkingSet = (IntPtr)750000;
-                formInstance.MinWorkingSet = (IntPtr)150000;
+                // so it cannot be unsubscribed later. Where the platform refuses (Mono), the limits
+                // are left as they are.
+                try
+                {
+                    formInstance.MaxWorkingSet = (IntPtr)750000;
+                    formInstance.MinWorkingSet = (IntPtr)150000;
+                }
+                catch (Win32Exception)
+                {
+                }
 
             };
 
@@ -1179,8 +1186,13 @@ namespace Tortabex
             tableLayoutPanel32.ColumnStyles[1] = new ColumnStyle(SizeType.Percent, 0);
 
             // WorkerSupportsCancellation must be true, or any call to CancelAsync on
-            // background_copy throws InvalidOperationException.
-            background_copy.DoWork += new DoWorkEventHandler(background_set_fuel_DoWork);
+            // background_copy throws InvalidOperationException. The work itself (its input boxes
+            // and cell writes) runs on the form's thread: Mono cannot show a form from a worker
+            // thread. The worker stays busy until it returns.
+            background_copy.DoWork += delegate (object s, DoWorkEventArgs e)
+            {
+                Invoke((MethodInvoker)delegate { background_set_fuel_DoWork(s, e); });
+            };
             this.background_copy.WorkerSupportsCancellation = true;
             // batas is still 6 here, the same as the length of arr_2d, so every slot gets an empty
             // string instead of null. This loop must run before batas is changed to 4 further
@@ -1238,6 +1250,12 @@ namespace Tortabex
             this.tableLayoutPanel18.Controls.Add(this.dgv_live_it, 0, 1);
             Dgv_live_map(21, 61);
             tableLayoutPanel33.Controls.Add(this.dgv_live_map, 0, 1);
+            // Mono's DataGridView cannot move its current cell while it shows no whole row, so a
+            // live table whose row is at 0 % keeps room for a few rows; its panel hides them.
+            foreach (DataGridView dgv in new[] { dgv_live, dgv_live_afr, dgv_live_bm, dgv_live_ig, dgv_live_it, dgv_live_map })
+            {
+                dgv.MinimumSize = new Size(0, 120);
+            }
             implisit_map_file();
             // Both positions start at 0 and are passed straight into the builders that use them.
             posisi_tabel_live = 0;
@@ -1609,6 +1627,19 @@ namespace Tortabex
             imp_ignition_menu_f1.Items.Add("Interpolation");
 
             imp_ignition_menu_f1.ItemClicked += new ToolStripItemClickedEventHandler(imp_ignition_menu_f1_ItemClicked);
+
+            // Mono's DataGridViewCell.Clone gives every cell of a column the template's own style
+            // object, so colouring one cell would colour the whole column: each cell gets a copy.
+            foreach (DataGridView dgv in new[] { dgv_live, dgv_live_afr, dgv_live_bm, dgv_live_ig, dgv_live_it, dgv_live_map, imp, imp1, imp2, imp3 })
+            {
+                foreach (DataGridViewRow row in dgv.Rows)
+                {
+                    foreach (DataGridViewCell cell in row.Cells)
+                    {
+                        cell.Style = new DataGridViewCellStyle(cell.Style);
+                    }
+                }
+            }
         }
     }
 }

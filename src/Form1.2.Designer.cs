@@ -393,6 +393,7 @@ namespace Tortabex
             this.buka_log.Name = "buka_log";
             this.buka_log.Size = new System.Drawing.Size(150, 23);
             this.buka_log.Text = "Open Log";
+            this.buka_log.Click += new System.EventHandler(this.buka_log_Click);
             // 
             // utama
             // 

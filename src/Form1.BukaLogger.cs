@@ -72,5 +72,23 @@ namespace Tortabex
             logger.Show();
             return logger;
         }
+
+        /// <summary>
+        /// Opens the viewer on a log read from the ECU; it has no file yet, so closing the viewer
+        /// offers to save it. Captures go beside the data-logger folder.
+        /// </summary>
+        private void buka_log_ecu(string[] baris)
+        {
+            string folder = Properties.Settings.Default.MySettingDataLogger;
+            if (!Directory.Exists(folder))
+            {
+                folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+            }
+            DisplayDataLogger logger = buka_data_logger(baris, Path.Combine(folder, "ecu_logger.txt"));
+            if (logger != null)
+            {
+                logger.pastikan_data_ecu_di_save();
+            }
+        }
     }
 }

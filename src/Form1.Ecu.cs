@@ -325,8 +325,7 @@ namespace Tortabex
                 return;
             }
             pesan_ecu = lines.Length + " log lines read";
-            // buka_log_ecu(lines.ToList()); (the viewer's issue: opens the viewer on them, then
-            // pastikan_data_ecu_di_save())
+            buka_log_ecu(lines);
         }
     }
 }

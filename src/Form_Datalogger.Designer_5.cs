@@ -354,7 +354,6 @@ namespace Tortabex
             #endregion
 
             dgv_live.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(dgv_live_CellEndEdit);
-            dgv_live.CellValueChanged += dgv_live_CellValueChanged;
             dgv_live.CellFormatting += dgv_live_CellFormatting;
             // menambahkan method scroll di setiap gridview
             this.addScrollListener_dgv_live_H(dgv_live);
@@ -365,13 +364,12 @@ namespace Tortabex
             {
                 for (int i = 0; i < rows; i++)
                 {
-                    // The handlers are attached before this loop, so each zero assignment raises
-                    // CellValueChanged and runs dgv_live_CellValueChanged once per cell, which
-                    // also sets belum_save_perubahan_matrix to false.
                     dgv_live.Rows[i].Cells[j].Value = 0;
 
                 }
             }
+            // Attached only after the zero fill, so a grid just built does not count as changed.
+            dgv_live.CellValueChanged += dgv_live_CellValueChanged;
 
         }
 

@@ -14,43 +14,6 @@ namespace Tortabex
 {
     public partial class VirDyno : Form
     {
-        private DisplayDataLogger display_data_logger;
-        private VirDynoFilterRpm VirtualDynoFilterRPM;
-        private TableLayoutPanel dasarChart;
-        private DataGridView dgv_live;
-        private DataGridView dgv_live_bm;
-        private DataGridView dgv;
-        private CheckBox CompareFile;
-        private Label namaCompareFile;
-        private Button OpenFile;
-        private TreeView treeView1;
-        private CustomChart customChart1;
-        private ListView nListView1;
-        private ToolStripButton DeleteGraph;
-        private ToolStripButton PointerGraph;
-        private ToolStripButton Pan;
-        private ToolStripButton Zoom;
-        private ToolStripButton Cursor_Button;
-        private ToolStripButton Gradient;
-        private ToolStripLabel SmoothingValue;
-        private SplitContainer splitContainer1;
-        private SplitContainer splitContainer2;
-        private SplitContainer splitContainer4;
-
-        private double MaxFilterRpm;
-        private double MinFilterRpm;
-        private int draggedPointIndex1_fuel2_file;
-        private int pilih1_fuel2_file;
-        private List<DataPoint> list1;
-        private List<DataPoint> list2;
-        private readonly OxyPlot.WindowsForms.PlotView plotView1;
-        private readonly LinearAxis AxisY;
-        private readonly LinearAxis AxisYSecondary;
-        private readonly LinearAxis AxisX;
-        private readonly LineSeries Series1;
-        private readonly LineSeries Series2;
-        private double _pointerXval;
-
         private void trackBar1_ValueChanged(object sender, EventArgs e)
         {
             TrackBar trackBar1 = (TrackBar)sender;
@@ -593,17 +556,29 @@ namespace Tortabex
 
         private void Gradient_Click(object sender, EventArgs e)
         {
-            // Unlike the other tool buttons, this one does not check which view is showing.
-            customChart1.ClickSetting(CustomChart.ClickType.Gradient);
-            PointerGraph.Checked = false;
-            Pan.Checked = false;
-            Zoom.Checked = false;
-            Cursor_Button.Checked = false;
-            Gradient.Checked = true;
+            if (dasarChart.RowStyles[0].Height >= 5f) //hanya eksekusi di grafik
+            {
+                customChart1.ClickSetting(CustomChart.ClickType.Gradient);
+                PointerGraph.Checked = false;
+                Pan.Checked = false;
+                Zoom.Checked = false;
+                Cursor_Button.Checked = false;
+                Gradient.Checked = true;
+            }
+            else
+            {
+                ClickSetting("Gradient");
+            }
         }
 
         public void ClickSetting(string click)
         {
+            // Only gradient mode drags a range through the model's own mouse events (they are
+            // handled before the controller's bindings); AddGradientMouseClick attaches them again.
+            plotView1.Model.MouseDown -= ModelOnMouseDown;
+            plotView1.Model.MouseMove -= ModelOnMouseMove;
+            plotView1.Model.MouseUp -= ModelOnMouseUp;
+
             // A null or unknown mode leaves the left button as it is, but the middle-button and
             // wheel bindings below are still added.
             if (click != null)
@@ -734,15 +709,9 @@ namespace Tortabex
                 if (series.Points.Count == 0)
                     return;
 
-                // The line's X value, truncated to an integer, is used as an index into the first
-                // series' points and clamped to the valid range. For example, X = 7.9 reads point
-                // 7, and X = -2 reads point 0.
-                int i = (int)line.X;
-                if ((int)line.X >= series.Points.Count)
-                    i = series.Points.Count - 1;
-                else if ((int)line.X < 0)
-                    i = 0;
-                DataPoint point = series.Points[i];
+                // The line's X value is an RPM, so the label reads the first series' point nearest
+                // to it in X.
+                DataPoint point = series.Points.OrderBy(p => Math.Abs(p.X - line.X)).First();
 
                 if (text != null)
                 {

@@ -123,14 +123,6 @@ namespace Tortabex
         {
             if (e.ChangedButton == OxyMouseButton.Left)
             {
-                var gradientAnnotationMouseDown =
-                    plotView1.Model.Annotations.FirstOrDefault(
-                        annotation => annotation.Tag as string == "RectangleAnno");
-                if (gradientAnnotationMouseDown != null)
-                {
-                    // This adds an annotation that is already in the collection.
-                    plotView1.Model.Annotations.Add(gradientAnnotationMouseDown);
-                }
                 if (_rangeGradienAnnotation != null)
                 {
                     // Both edges start at the press position, giving a zero-width range that mouse

@@ -22,6 +22,7 @@ using Nevron.Chart.WinForm;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Runtime.Remoting.Contexts;
+using static Tortabex.Form1;
 
 
 namespace Tortabex
@@ -548,7 +549,7 @@ namespace Tortabex
         private void btn_CellClick_fuel2_file(object sender,
             DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == -1)
+            if (e.ColumnIndex == -1 && e.RowIndex >= 0)
             {
                 isi_chart_dari_button(e.RowIndex);
             }
@@ -556,7 +557,7 @@ namespace Tortabex
         private void btn_CellClick_bm1_file(object sender,
             DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == -1)
+            if (e.ColumnIndex == -1 && e.RowIndex >= 0)
             {
                 isi_chart_dari_button(e.RowIndex);
             }
@@ -924,8 +925,9 @@ namespace Tortabex
             if (dgv1.FirstDisplayedScrollingRowIndex >= 0)
             {
                 // This copies the first visible row and the horizontal pixel offset, so both grids
-                // show the same part of the map.
-                dgv1.FirstDisplayedScrollingRowIndex = dgv.FirstDisplayedCell.RowIndex;
+                // show the same part of the map. (Mono leaves FirstDisplayedCell null, so the row
+                // is read from FirstDisplayedScrollingRowIndex.)
+                dgv1.FirstDisplayedScrollingRowIndex = dgv.FirstDisplayedScrollingRowIndex;
                 dgv1.HorizontalScrollingOffset = dgv.HorizontalScrollingOffset;
             }
         }
@@ -933,11 +935,11 @@ namespace Tortabex
         #region--pilih ganti seleksi dgv_live---
         private void ganti_seleksi(DataGridView Dgv)
         {
-            // The loop bounds require both grids, and the source grid, to have at least 61 columns
-            // and 21 rows.
-            for (int i = 0; i < 61; i++)
+            // The source grid's own size bounds the loops; both grids have the same one row of 61
+            // columns.
+            for (int i = 0; i < Dgv.ColumnCount; i++)
             {
-                for (int j = 0; j < 21; j++)
+                for (int j = 0; j < Dgv.RowCount; j++)
                 {
                     // Every cell is written in both grids, so any cell not selected in the source
                     // is deselected in both.
@@ -983,9 +985,9 @@ namespace Tortabex
 
             // Pasting starts at the cell returned by GetStartCell and fills to the right and
             // downward from there.
-            DataGridViewCell startCell = GetStartCell(dgv_all);
+            DataGridViewCell startCell = display_data_logger.GetStartCell(dgv_all);
             Dictionary<int, Dictionary<int, string>> cbValue =
-                ClipBoardValues(Clipboard.GetText());
+                display_data_logger.ClipBoardValues(Clipboard.GetText());
 
             // If the clipboard has no text, the paste stops here before any cell is changed.
             if (!Clipboard.GetDataObject().GetDataPresent(DataFormats.Text))

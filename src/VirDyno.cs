@@ -277,12 +277,18 @@ namespace Tortabex
             Shown += new EventHandler(VirDyno_Shown);
             // Each time the window loses focus the process working set is capped (min 150000, max
             // 750000 bytes), which asks Windows to trim memory while the dyno is in the
-            // background.
+            // background. Mono refuses to set it (Win32Exception), and then nothing is trimmed.
             Deactivate += new EventHandler((object b, EventArgs c) =>
             {
                 Process proc = Process.GetCurrentProcess();
-                proc.MaxWorkingSet = (IntPtr)750000;
-                proc.MinWorkingSet = (IntPtr)150000;
+                try
+                {
+                    proc.MaxWorkingSet = (IntPtr)750000;
+                    proc.MinWorkingSet = (IntPtr)150000;
+                }
+                catch (Win32Exception)
+                {
+                }
             });
 
             this.Closing += new CancelEventHandler((sender, args) =>
@@ -337,6 +343,47 @@ namespace Tortabex
         public void StoreFileName(string data)
         {
             FileAsli = data;
+        }
+
+        /// <summary>
+        /// One tree node per capture: the text is the file name without ".cap" (the rename code
+        /// strips that text plus 4 characters from the tag), the tag the full path. A path already
+        /// listed is skipped, and nodes stay in the order the files were written, so the newest
+        /// capture is the last node.
+        /// </summary>
+        public void AddFile(string path)
+        {
+            foreach (TreeNode node in treeView1.Nodes)
+            {
+                if ((string)node.Tag == path)
+                {
+                    return;
+                }
+            }
+
+            TreeNode baru = new TreeNode(System.IO.Path.GetFileNameWithoutExtension(path));
+            baru.Tag = path;
+            DateTime waktu = System.IO.File.GetLastWriteTime(path);
+            int posisi = treeView1.Nodes.Count;
+            while (posisi > 0 && System.IO.File.GetLastWriteTime((string)treeView1.Nodes[posisi - 1].Tag) > waktu)
+            {
+                posisi--;
+            }
+            treeView1.Nodes.Insert(posisi, baru);
+        }
+
+        /// <summary>
+        /// A capture is full throttle only, so the dyno edits row 20 (100 %) of the viewer's
+        /// 21 x 61 fuel and base-map grids in its own one-row grids; GetFuelDataDyno hands the fuel
+        /// row back.
+        /// </summary>
+        public void DgvMapT(DataGridView fuel, DataGridView bm)
+        {
+            for (int i = 0; i < dgv_live.ColumnCount && i < fuel.ColumnCount; i++)
+            {
+                dgv_live.Rows[0].Cells[i].Value = fuel.Rows[20].Cells[i].Value;
+                dgv_live_bm.Rows[0].Cells[i].Value = bm.Rows[20].Cells[i].Value;
+            }
         }
 
         private void VirDyno_Shown(object sender, EventArgs e)
@@ -547,7 +594,7 @@ namespace Tortabex
             }
             else if (e.ClickedItem.ToString().Equals("Interpolation"))
             {
-                interpolasi_fuel(dgv_live);
+                display_data_logger.interpolasi_fuel(dgv_live);
             }
         }
     }

@@ -1,8 +1,13 @@
 // Stand-in for OxyPlot.WindowsForms.PlotView (the OxyPlot.WindowsForms package is not served here):
 // a plain control implementing IPlotView over the real OxyPlot.Core model. Setting Model attaches
 // the model, InvalidatePlot updates it and repaints, and mouse, wheel and key input go to
-// ActualController. The plot itself is not rendered.
+// ActualController. Painting renders the model through a plain GDI+ render context, which also
+// gives the axes their screen transforms (pixel <-> data for zoom, pan and cursors).
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace OxyPlot.WindowsForms
@@ -14,7 +19,17 @@ namespace OxyPlot.WindowsForms
 
         public PlotView()
         {
-            SetStyle(ControlStyles.Selectable, true);
+            SetStyle(ControlStyles.Selectable | ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+            BackColor = Color.White;
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (model != null && ClientSize.Width > 0 && ClientSize.Height > 0)
+            {
+                ((IPlotModel)model).Render(new GraphicsRenderContext(e.Graphics), ClientArea);
+            }
         }
 
         public PlotModel Model
@@ -85,7 +100,7 @@ namespace OxyPlot.WindowsForms
             Invalidate();
         }
 
-        // Nothing is drawn, so trackers and zoom rectangles are not shown.
+        // Trackers and zoom rectangles are not drawn.
         public void ShowTracker(TrackerHitResult trackerHitResult)
         {
         }
@@ -260,6 +275,117 @@ namespace OxyPlot.WindowsForms
                 return result;
             }
             return OxyKey.Unknown;
+        }
+
+        // Draws lines, polygons and text with System.Drawing; everything else comes from
+        // RenderContextBase.
+        private class GraphicsRenderContext : RenderContextBase
+        {
+            private readonly Graphics g;
+            private readonly Stack<Region> clips = new Stack<Region>();
+
+            public GraphicsRenderContext(Graphics g)
+            {
+                this.g = g;
+                RendersToScreen = true;
+            }
+
+            public override int ClipCount
+            {
+                get { return clips.Count; }
+            }
+
+            public override void DrawLine(IList<ScreenPoint> points, OxyColor stroke, double thickness, EdgeRenderingMode edgeRenderingMode, double[] dashArray, LineJoin lineJoin)
+            {
+                if (stroke.IsVisible() && thickness > 0 && points.Count > 1)
+                {
+                    using (Pen pen = new Pen(ToColor(stroke), (float)thickness))
+                    {
+                        g.DrawLines(pen, ToPoints(points));
+                    }
+                }
+            }
+
+            public override void DrawPolygon(IList<ScreenPoint> points, OxyColor fill, OxyColor stroke, double thickness, EdgeRenderingMode edgeRenderingMode, double[] dashArray, LineJoin lineJoin)
+            {
+                if (points.Count < 3)
+                {
+                    return;
+                }
+                if (fill.IsVisible())
+                {
+                    using (Brush brush = new SolidBrush(ToColor(fill)))
+                    {
+                        g.FillPolygon(brush, ToPoints(points));
+                    }
+                }
+                if (stroke.IsVisible() && thickness > 0)
+                {
+                    using (Pen pen = new Pen(ToColor(stroke), (float)thickness))
+                    {
+                        g.DrawPolygon(pen, ToPoints(points));
+                    }
+                }
+            }
+
+            public override void DrawText(ScreenPoint p, string text, OxyColor fill, string fontFamily, double fontSize, double fontWeight, double rotation, HorizontalAlignment halign, VerticalAlignment valign, OxySize? maxSize)
+            {
+                if (string.IsNullOrEmpty(text) || !fill.IsVisible())
+                {
+                    return;
+                }
+                using (Font font = ToFont(fontFamily, fontSize, fontWeight))
+                using (Brush brush = new SolidBrush(ToColor(fill)))
+                {
+                    SizeF size = g.MeasureString(text, font);
+                    float dx = halign == HorizontalAlignment.Center ? -size.Width / 2 : halign == HorizontalAlignment.Right ? -size.Width : 0;
+                    float dy = valign == VerticalAlignment.Middle ? -size.Height / 2 : valign == VerticalAlignment.Bottom ? -size.Height : 0;
+                    GraphicsState state = g.Save();
+                    g.TranslateTransform((float)p.X, (float)p.Y);
+                    g.RotateTransform((float)rotation);
+                    g.DrawString(text, font, brush, dx, dy);
+                    g.Restore(state);
+                }
+            }
+
+            public override OxySize MeasureText(string text, string fontFamily, double fontSize, double fontWeight)
+            {
+                if (string.IsNullOrEmpty(text))
+                {
+                    return OxySize.Empty;
+                }
+                using (Font font = ToFont(fontFamily, fontSize, fontWeight))
+                {
+                    SizeF size = g.MeasureString(text, font);
+                    return new OxySize(size.Width, size.Height);
+                }
+            }
+
+            public override void PushClip(OxyRect clippingRectangle)
+            {
+                clips.Push(g.Clip);
+                g.SetClip(new RectangleF((float)clippingRectangle.Left, (float)clippingRectangle.Top, (float)clippingRectangle.Width, (float)clippingRectangle.Height), CombineMode.Intersect);
+            }
+
+            public override void PopClip()
+            {
+                g.Clip = clips.Pop();
+            }
+
+            private static Color ToColor(OxyColor c)
+            {
+                return Color.FromArgb(c.A, c.R, c.G, c.B);
+            }
+
+            private static PointF[] ToPoints(IList<ScreenPoint> points)
+            {
+                return points.Select(pt => new PointF((float)pt.X, (float)pt.Y)).ToArray();
+            }
+
+            private static Font ToFont(string fontFamily, double fontSize, double fontWeight)
+            {
+                return new Font(fontFamily ?? "Arial", (float)fontSize, fontWeight >= FontWeights.Bold ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Pixel);
+            }
         }
     }
 }
