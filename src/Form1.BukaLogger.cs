@@ -29,14 +29,14 @@ namespace Tortabex
         /// <summary>
         /// Opens the viewer on log lines of the form SAVE_ECU writes (fields 0-5 separated by ;),
         /// taking fields 6-9 from the map set chosen in the data-logger section. Returns null when
-        /// that set holds no map yet.
+        /// that set holds no map yet (the ECU's not read, or no file opened).
         /// </summary>
         public DisplayDataLogger buka_data_logger(IEnumerable<string> baris, string nama_file)
         {
             int set = pilih_map_logger.SelectedIndex;
-            if (set == 0 && !sudah_get_map_emap)
+            if (set == 0 ? !sudah_get_map_emap : nama_map_file[set] == null)
             {
-                MessageBox.Show(res_man.GetString("get_map_dulu", cul));
+                MessageBox.Show(set == 0 ? res_man.GetString("get_map_dulu", cul) : "Open map file " + set + " first.");
                 return null;
             }
             DataGridView[] map = tabel_map(set);
