@@ -79,6 +79,8 @@ namespace Tortabex
             menu_auto_tuning.Visible = false;
         }
 
+        // Follows a live, diagnostic, calibration or maintenance screen that had the ECU echoing;
+        // no screen of this program sets the echo_dari_* flags, so there is nothing to follow up.
         private void lanjut_echo()
         {
         }
