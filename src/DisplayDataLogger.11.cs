@@ -78,11 +78,12 @@ namespace Tortabex
             dgv_live_bm.RowHeadersDefaultCellStyle.BackColor = Color.Aqua;
 
             dgv_live_bm.MouseMove += dgv_live_bm_MouseMove;
-            // Click handlers run in the order they are added, so btn_CellClick_bm1_file runs
-            // before dgv_live_bm_CellClick.
+            // Click handlers run in the order they are added, so dgv_live_bm_CellClick, which
+            // charts only the clicked row, runs before btn_CellClick_bm1_file opens the base map
+            // editor on all 21 rows.
+            dgv_live_bm.CellClick += dgv_live_bm_CellClick;
             dgv_live_bm.CellClick += new DataGridViewCellEventHandler(btn_CellClick_bm1_file);
             dgv_live_bm.CellPainting += Daywisegrid_CellPainting;
-            dgv_live_bm.CellClick += dgv_live_bm_CellClick;
 
             addScrollListener_dgv_live_bm_H(dgv_live_bm);
             addScrollListener_dgv_live_bm_V(dgv_live_bm);

@@ -7,10 +7,32 @@ namespace Tortabex
 {
     public partial class DisplayDataLogger : Form
     {
+        /// <summary>
+        /// Mono's DataGridView raises no CellClick for a click on a row header, and its
+        /// OnCellClick cannot take column -1. There a left click on a row header of the table is
+        /// handed to the given click handlers, in the order the table attaches them, with column
+        /// -1 as Windows gives it.
+        /// </summary>
+        private void klik_header_mono(DataGridView dgv, params DataGridViewCellEventHandler[] handlers)
+        {
+            dgv.MouseClick += delegate (object sender, MouseEventArgs e)
+            {
+                DataGridView.HitTestInfo hit = dgv.HitTest(e.X, e.Y);
+                if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.RowHeader)
+                {
+                    foreach (DataGridViewCellEventHandler handler in handlers)
+                    {
+                        handler(dgv, new DataGridViewCellEventArgs(-1, hit.RowIndex));
+                    }
+                }
+            };
+        }
+
         private void btn_CellClick_fuel2_file(object sender, DataGridViewCellEventArgs e)
         {
-            // Column index -1 is the row header, so clicks on data cells do nothing here.
-            if (e.ColumnIndex == -1)
+            // Column index -1 is the row header, so clicks on data cells, and on the corner cell
+            // (row -1), do nothing here.
+            if (e.ColumnIndex == -1 && e.RowIndex >= 0)
             {
                 // While row 0 of tableLayoutPanel13 has height, a header click only fills in the
                 // throttle value. Otherwise the map view is rebuilt. The layout loop at the end of
@@ -20,8 +42,7 @@ namespace Tortabex
                 {
                     int inde = e.RowIndex;
                     // Row index to throttle percent: row 0 is 0, row 1 is 2, rows 2 to 19 step by
-                    // 5 from 5 to 90, and row 20 is 100. Row 7 gives 7*5-5 = 30. An index outside
-                    // 0..20, such as -1 for the corner cell, passes through unchanged.
+                    // 5 from 5 to 90, and row 20 is 100. Row 7 gives 7*5-5 = 30.
                     if (inde == 0){ inde = 0; }
                     else if (inde == 1) { inde = 2; }
                     else if (inde == 20) { inde = 100; }
@@ -120,8 +141,7 @@ namespace Tortabex
                     int i = e.RowIndex;
 
                     // The labels follow the same row-to-percent table as the throttle mapping
-                    // above. A row index outside 0..20 hits no case: pilih1_fuel2_file keeps its
-                    // previous value and every box stays unchecked.
+                    // above.
                     switch (i)
                     {
                         case 0:
@@ -285,7 +305,7 @@ namespace Tortabex
         }
         private void btn_CellClick_bm1_file(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == -1)
+            if (e.ColumnIndex == -1 && e.RowIndex >= 0)
             {
                 if (tableLayoutPanel13.RowStyles[0].Height > 0)
                 {

@@ -516,6 +516,20 @@ namespace Tortabex
             }
         }
 
+        /// <summary>
+        /// Refuses the text typed in an editor grid: the cell stays in edit and the text goes back
+        /// to the cell's value, so the chart point, which follows the text, goes back too and
+        /// SAVE cannot carry the refused value.
+        /// </summary>
+        private void tolak_isi(DataGridView dgv, DataGridViewCellValidatingEventArgs e)
+        {
+            e.Cancel = true;
+            if (dgv.EditingControl != null)
+            {
+                dgv.EditingControl.Text = Convert.ToString(dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            }
+        }
+
         private void fuel2_CellValidating_file(Object sender, DataGridViewCellValidatingEventArgs e)
         {
             string headerText = this.imp_fuel2_file.Columns[e.ColumnIndex].Name;
@@ -527,7 +541,7 @@ namespace Tortabex
                 if (String.IsNullOrEmpty(e.FormattedValue.ToString()))
                 {
                     MessageBox.Show("Value cannot be empty.", "Value Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    e.Cancel = true;
+                    tolak_isi(imp_fuel2_file, e);
                     return;
                 }
 
@@ -538,7 +552,7 @@ namespace Tortabex
                 if (!valid)
                 {
                     MessageBox.Show("please enter a valid Value");
-                    e.Cancel = true;
+                    tolak_isi(imp_fuel2_file, e);
                     return;
                 }
 
@@ -546,7 +560,7 @@ namespace Tortabex
                 if (Int32.Parse(e.FormattedValue.ToString()) > 100 | Int32.Parse(e.FormattedValue.ToString()) < -100)
                 {
                     MessageBox.Show("Set Value Range (-100 - 100)", "Value Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    e.Cancel = true;
+                    tolak_isi(imp_fuel2_file, e);
                 }
             }
         }

@@ -2637,11 +2637,12 @@ namespace Tortabex
 			TableLayoutPanel kekanan = new TableLayoutPanel();
 			kekanan.Dock = DockStyle.Fill;
 			kekanan.ColumnCount = 1;
-			kekanan.RowCount = 2;
+			kekanan.RowCount = 3;
 			kekanan.Margin = new Padding(0, 0, 0, 0);
 			kekanan.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-			kekanan.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
-			kekanan.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
+			kekanan.RowStyles.Add(new RowStyle(SizeType.Percent, 33.33F));
+			kekanan.RowStyles.Add(new RowStyle(SizeType.Percent, 33.33F));
+			kekanan.RowStyles.Add(new RowStyle(SizeType.Percent, 33.33F));
 
 			show_bm1_fuel_file.Text = "Show Fuel";
 			show_bm1_fuel_file.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -2867,6 +2868,8 @@ namespace Tortabex
                 imp_bm1_file.CellValueChanged += imp_bm1_file_CellValueChanged;
 
             };
+			// Save As BM sits under Show Fuel and Evaluate.
+			kekanan.Controls.Add(save_as, 0, 2);
 
 			TableLayoutPanel kekanan_kanan = new TableLayoutPanel();
 			kekanan_kanan.Dock = DockStyle.Fill;
@@ -3097,6 +3100,7 @@ namespace Tortabex
 			chart1_bm1_file.Series[21].Color = Color.Purple;
 
 			chart1_bm1_file.MouseDown += new System.Windows.Forms.MouseEventHandler(chart_MouseDown1_bm1_file);
+			chart1_bm1_file.MouseUp += new System.Windows.Forms.MouseEventHandler(chart_MouseUp1_bm1_file);
 			chart1_bm1_file.MouseMove += new System.Windows.Forms.MouseEventHandler(chart_MouseMove1_bm1_file);
 
 			kanan_atas.Controls.Add(chart1_bm1_file, 0, 0);

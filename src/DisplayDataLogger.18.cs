@@ -590,6 +590,10 @@ namespace Tortabex
             imp_bm1_file.RowHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             imp_bm1_file.RowHeadersDefaultCellStyle.BackColor = Color.White;
 
+            imp_bm1_file.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(bm1_EditingControlShowing_file);
+            imp_bm1_file.CellValidating += new DataGridViewCellValidatingEventHandler(bm1_CellValidating_file);
+            imp_bm1_file.KeyDown += new KeyEventHandler(imp_bm1_file_KeyDown);
+            imp_bm1_file.CellEndEdit += new DataGridViewCellEventHandler(imp_bm1_file_CellEndEdit);
             // The handler is attached before the initial fill, so each "0.00" written below raises
             // CellValueChanged.
             imp_bm1_file.CellValueChanged += new DataGridViewCellEventHandler(imp_bm1_file_CellValueChanged);
@@ -738,7 +742,7 @@ namespace Tortabex
                 // Cancelling keeps the editor open, so an empty value is never committed.
                 MessageBox.Show("Value cannot be empty.", "Value Error",
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                e.Cancel = true;
+                tolak_isi(imp_bm1_file, e);
                 return;
             }
 
@@ -748,21 +752,20 @@ namespace Tortabex
 
             e.FormattedValue.ToString(), out check_bener);
 
-            float dxxx_bener = float.Parse(e.FormattedValue.ToString(), System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-
             if (!hasil)
             {
                 MessageBox.Show("please enter a valid Value");
-                e.Cancel = true;
+                tolak_isi(imp_bm1_file, e);
                 return;
             }
+            float dxxx_bener = float.Parse(e.FormattedValue.ToString(), System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
             // The range is inclusive, so 0 and 20 are accepted. Cancel keeps the cell in edit mode
             // until a valid value is entered.
             if (dxxx_bener > 20 || dxxx_bener < 0)
             {
                 MessageBox.Show("Set Value Range (0.00 - 20)", "Value Error",
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                e.Cancel = true;
+                tolak_isi(imp_bm1_file, e);
             }
         }
 

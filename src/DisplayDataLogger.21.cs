@@ -35,8 +35,8 @@ namespace Tortabex
                 }
                 else if (num == 5)
                 {
-                    // A value of 5 selects series 2 without refilling the table.
                     pilih_file1 = 2;
+                    isi_tabel1_file1();
                 }
                 else if (tps_angka_file1.Text.Length >= 2 && num % 5 == 0 && num <= 100 && num != 95)
                 {
@@ -574,7 +574,7 @@ namespace Tortabex
                 if (string.IsNullOrEmpty(e.FormattedValue.ToString()))
                 {
                     MessageBox.Show("Value cannot be empty.", "Value Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    e.Cancel = true;
+                    tolak_isi(imp_ign_file1, e);
                     return;
                 }
                 else
@@ -584,7 +584,7 @@ namespace Tortabex
                     if (a == false)
                     {
                         MessageBox.Show("please enter a valid Value");
-                        e.Cancel = true;
+                        tolak_isi(imp_ign_file1, e);
                         return;
                     }
                     else
@@ -595,7 +595,7 @@ namespace Tortabex
                         if (nilai > 90 || nilai < 0 || nilai % (0.5) != 0)
                         {
                             MessageBox.Show("Set Value Range (0.0 - 90.0) step 0.5", "Value Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            e.Cancel = true;
+                            tolak_isi(imp_ign_file1, e);
                         }
                     }
                 }

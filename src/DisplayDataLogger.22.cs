@@ -36,7 +36,7 @@ namespace Tortabex
 
             // In the content grid, column 0 is 140 pixels wide. Row 1 is 80 pixels high and row 0
             // takes the rest. The cells hold imp_inj_file1 at (0,0), the TPS readout at (0,1), the
-            // chart at (1,0), and the button grid with cancel at (1,1).
+            // chart at (1,0), and the button grid with SAVE and CANCEL at (1,1).
             isi_implisit_injector_file1.Name = "isi_implisit_injector_file1";
             isi_implisit_injector_file1.Dock = DockStyle.Fill;
             isi_implisit_injector_file1.Margin = new Padding(0, 0, 0, 0);
@@ -79,6 +79,8 @@ namespace Tortabex
             tps_angka_inj_file1.Anchor = (AnchorStyles.Right);
             tps_angka_inj_file1.MaxLength = 3;
             tps_angka_inj_file1.ReadOnly = true;
+            tps_angka_inj_file1.KeyPress += new KeyPressEventHandler(tps_angka_inj_file1_KeyPress);
+            tps_angka_inj_file1.TextChanged += new EventHandler(tps_angka_inj_file1_TextChanged);
 
             Label label_persen = new Label();
             label_persen.Name = "tps_angka_inj_file1";
@@ -1559,7 +1561,7 @@ namespace Tortabex
             TableLayoutPanel t7 = new TableLayoutPanel();
             t7.Dock = DockStyle.Fill;
             t7.ColumnCount = 1;
-            t7.RowCount = 1;
+            t7.RowCount = 2;
             t7.Margin = new Padding(0, 0, 0, 0);
             t7.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
             t7.RowStyles.Add(new RowStyle(SizeType.Percent, 50f));
@@ -1612,10 +1614,12 @@ namespace Tortabex
                     }
                 }
 
-                // Save hides the editor and the chart but leaves the row sizes of
-                // tableLayoutPanel13 alone. Cancel does the opposite.
+                // Save hides the editor and the chart and, like CANCEL, closes row 6 and gives the
+                // height back to row 0 or row 1.
                 menu_besar_implisit_injector_file1.Visible = false;
                 chart1_file1.Visible = false;
+                tableLayoutPanel13.RowStyles[6] = new RowStyle(SizeType.Percent, 0f);
+                tableLayoutPanel13.RowStyles[exit_map == 1 ? 0 : 1] = new RowStyle(SizeType.Percent, 100f);
             };
 
             Button cancel_btn = new Button();
@@ -1658,8 +1662,11 @@ namespace Tortabex
                 }
             };
 
-            // Cancel sits in column 1 of t5, at 15 % of the width, beside the 85 % button grid.
-            t5.Controls.Add(cancel_btn, 1, 0);
+            // SAVE over CANCEL sit in column 1 of t5, at 15 % of the width, beside the 85 % button
+            // grid.
+            t7.Controls.Add(save_btn, 0, 0);
+            t7.Controls.Add(cancel_btn, 0, 1);
+            t5.Controls.Add(t7, 1, 0);
 
             // This is called with 720, the same value as the Y-axis maximum set below.
             initializeGraphDataBindingList1_file1(720);
@@ -1749,7 +1756,8 @@ namespace Tortabex
             chart1_file1.Series[19].Color = Color.FromArgb(0, 102, 102);
             chart1_file1.Series[20].Color = Color.FromArgb(128, 255, 0);
           
-            // chart_MouseMove1_file1 receives mouse moves over this chart only.
+            chart1_file1.MouseDown += new MouseEventHandler(chart_MouseDown1_file1);
+            chart1_file1.MouseUp += new MouseEventHandler(chart_MouseUp1_file1);
             chart1_file1.MouseMove += new MouseEventHandler(chart_MouseMove1_file1);
 
             c.Controls.Add(chart1_file1, 1, 0);

@@ -253,6 +253,10 @@ namespace Tortabex
             imp_map_file.RowHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             imp_map_file.RowHeadersDefaultCellStyle.BackColor = Color.White;
 
+            imp_map_file.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(map_EditingControlShowing_file);
+            imp_map_file.CellValidating += new DataGridViewCellValidatingEventHandler(map_CellValidating_file);
+            imp_map_file.KeyDown += new KeyEventHandler(imp_map_file_KeyDown);
+
             // Every cell starts as "0" because the step keys parse Value.ToString() and would fail
             // on a cell that was never filled.
             for (int i = 0; i < rows; i++)

@@ -438,10 +438,11 @@ namespace Tortabex
         public void GetVisibleCellsDGVIGN(DataGridView dgv, DataGridView dgv1)
         {
             // FirstDisplayedScrollingRowIndex is -1 while the target shows no rows, and the target
-            // is then left alone.
+            // is then left alone. The source's first row is read from the same property, since
+            // Mono leaves FirstDisplayedCell null.
             if (dgv1.FirstDisplayedScrollingRowIndex >= 0)
             {
-                dgv1.FirstDisplayedScrollingRowIndex = dgv.FirstDisplayedCell.RowIndex;
+                dgv1.FirstDisplayedScrollingRowIndex = dgv.FirstDisplayedScrollingRowIndex;
                 dgv1.HorizontalScrollingOffset = dgv.HorizontalScrollingOffset * 4;
             }
         }
@@ -449,7 +450,7 @@ namespace Tortabex
         {
             if (dgv1.FirstDisplayedScrollingRowIndex >= 0)
             {
-                dgv1.FirstDisplayedScrollingRowIndex = dgv.FirstDisplayedCell.RowIndex;
+                dgv1.FirstDisplayedScrollingRowIndex = dgv.FirstDisplayedScrollingRowIndex;
                 dgv1.HorizontalScrollingOffset = dgv.HorizontalScrollingOffset / 4;
             }
         }
@@ -457,7 +458,7 @@ namespace Tortabex
         {
             if (dgv1.FirstDisplayedScrollingRowIndex >= 0)
             {
-                dgv1.FirstDisplayedScrollingRowIndex = dgv.FirstDisplayedCell.RowIndex;
+                dgv1.FirstDisplayedScrollingRowIndex = dgv.FirstDisplayedScrollingRowIndex;
                 dgv1.HorizontalScrollingOffset = dgv.HorizontalScrollingOffset;
             }
         }

@@ -1640,6 +1640,33 @@ namespace Tortabex
                     }
                 }
             }
+
+            // The live tables' row headers open the map editors (see klik_header_mono).
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                klik_header_mono(dgv_live, dgv_live_CellClick, btn_CellClick_fuel2_file);
+                klik_header_mono(dgv_live_bm, dgv_live_bm_CellClick, btn_CellClick_bm1_file);
+                klik_header_mono(dgv_live_ig, dgv_live_ig_CellClick, btn_CellClick_ign2_file);
+                klik_header_mono(dgv_live_it, btn_CellClick_inj2_file, dgv_live_it_CellClick);
+                klik_header_mono(dgv_live_afr, dgv_live_afr_CellClick);
+                klik_header_mono(dgv_live_map, dgv_live_map_CellClick);
+            }
+
+            // The editors' curve checkboxes are coloured with packed RGB numbers, whose alpha is 0:
+            // Windows draws such text opaque, Mono not at all, so those colours are made opaque.
+            Stack<Control> kontrol = new Stack<Control>(new Control[] { tableLayoutPanel13 });
+            while (kontrol.Count > 0)
+            {
+                Control c = kontrol.Pop();
+                if (c is CheckBox && c.ForeColor.A == 0)
+                {
+                    c.ForeColor = Color.FromArgb(255, c.ForeColor);
+                }
+                foreach (Control anak in c.Controls)
+                {
+                    kontrol.Push(anak);
+                }
+            }
         }
     }
 }

@@ -219,6 +219,17 @@ namespace Tortabex
                 {
                     tooltip1_file1.RemoveAll();
                 }
+                // Dragging needs a point grabbed on mouse down, an editable curve, and a pointer
+                // between 0 and 720 on the Y axis, the range the grid accepts.
+                if (isDraggingPoint1_file1 && boleh_geser1_file1 && chart1_file1.ChartAreas[0].AxisY.PixelPositionToValue(e.Y) <= 720 && chart1_file1.ChartAreas[0].AxisY.PixelPositionToValue(e.Y) >= 0)
+                {
+                    double nilai = Math.Round(chart1_file1.ChartAreas[0].AxisY.PixelPositionToValue(e.Y));
+                    chart1_file1.Series[pilih1_file1].Points[draggedPointIndex1_file1].YValues[0] = nilai;
+                    graphData1_file1[draggedPointIndex1_file1].Y = nilai;
+                    // Point i and grid row i are the same rpm, 1000 + 250 * i.
+                    imp_inj_file1.CurrentCell = imp_inj_file1.Rows[draggedPointIndex1_file1].Cells[0];
+                    imp_inj_file1.Rows[draggedPointIndex1_file1].Cells[0].Value = Convert.ToString(nilai);
+                }
             }  
         }
 
@@ -300,6 +311,9 @@ namespace Tortabex
             this.imp_inj_file1.RowHeadersDefaultCellStyle.Font = new Font("Verdana", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.imp_inj_file1.RowHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             this.imp_inj_file1.RowHeadersDefaultCellStyle.BackColor = Color.White;
+            this.imp_inj_file1.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(injector_imp_EditingControlShowing_file1);
+            this.imp_inj_file1.CellValidating += new DataGridViewCellValidatingEventHandler(injector_imp_CellValidating_file1);
+            this.imp_inj_file1.KeyDown += new KeyEventHandler(imp_inj_file1_KeyDown);
             // Every cell starts at "0" so Ctrl+Up/Down always has a number to parse.
             for (int i = 0; i < rows; i++)
             {
@@ -367,7 +381,7 @@ namespace Tortabex
                 if (string.IsNullOrEmpty(e.FormattedValue.ToString()))
                 {
                     MessageBox.Show("Value cannot be empty.", "Value Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    e.Cancel = true;
+                    tolak_isi(imp_inj_file1, e);
                 }
                 else
                 {
@@ -376,7 +390,7 @@ namespace Tortabex
                     if (!isInt)
                     {
                         MessageBox.Show("please enter a valid Value");
-                        e.Cancel = true;
+                        tolak_isi(imp_inj_file1, e);
                     }
                     else
                     {
@@ -384,7 +398,7 @@ namespace Tortabex
                         if (int.Parse(e.FormattedValue.ToString()) > 720 | int.Parse(e.FormattedValue.ToString()) < 0)
                         {
                             MessageBox.Show("Set Value Range (0 - 720)", "Value Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            e.Cancel = true;
+                            tolak_isi(imp_inj_file1, e);
                         }
                     }
                 }
