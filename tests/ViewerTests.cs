@@ -250,6 +250,36 @@ namespace Tortabex.Tests
         }
 
         [Fact]
+        public void AutoSetPointCorrectsEachLoggedCellByItsAfrAgainstTheSetPoint()
+        {
+            // Map file 1 holds fuel row - col: (3,12) -9, (5,20) -15, (20,0) 20.
+            string[] log = Enumerable.Repeat(new[] { "3;12;13.50;80;12.5;300", "5;20;12.00;80;12.5;300", "20;0;30.00;80;12.5;300" }, 40).SelectMany(l => l).ToArray();
+            System.Configuration.ApplicationSettingsBase setelan = (System.Configuration.ApplicationSettingsBase)typeof(Form1).Assembly
+                .GetType("Tortabex.Properties.Settings").GetProperty("Default").GetValue(null);
+            setelan["AFRSetPoint"] = 13.0;
+            try
+            {
+                using (ViewerSetup.Program p = new ViewerSetup.Program(log))
+                {
+                    DisplayDataLogger v = p.Viewer;
+                    Ui.Click(Ui.Field<Button>(v, "button1"));
+                    SampaiBerhenti(v);
+                    Menu(v, "contextMenuStrip1", "Auto Set Point");
+                    DataGridView live = ViewerSetup.Grid(v, "dgv_live");
+                    // Leaner than 13.0 adds fuel, richer takes it away, within -100 to 100.
+                    Assert.Equal("-5", Nilai(live, 3, 12));
+                    Assert.Equal("-23", Nilai(live, 5, 20));
+                    Assert.Equal("100", Nilai(live, 20, 0));
+                    Assert.Equal("-1", Nilai(live, 3, 4));
+                }
+            }
+            finally
+            {
+                setelan["AFRSetPoint"] = 0.0;
+            }
+        }
+
+        [Fact]
         public void FuelCellsAreSetRefusingAnOutOfRangeValue()
         {
             using (ViewerSetup.Program p = new ViewerSetup.Program())
