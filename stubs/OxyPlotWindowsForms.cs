@@ -28,6 +28,9 @@ namespace OxyPlot.WindowsForms
             base.OnPaint(e);
             if (model != null && ClientSize.Width > 0 && ClientSize.Height > 0)
             {
+                // Elements added since the last InvalidatePlot (an annotation, say) get their axes
+                // here, so that an uncovered window repaints without them failing.
+                ((IPlotModel)model).Update(false);
                 ((IPlotModel)model).Render(new GraphicsRenderContext(e.Graphics), ClientArea);
             }
         }
