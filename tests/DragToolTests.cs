@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Nevron.Chart;
@@ -47,11 +46,6 @@ namespace Tortabex.Tests
             return Chart(c).Series.OfType<NPointSeries>().Single();
         }
 
-        private static void Kirim(Control c, string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
-        }
-
         /// <summary>
         /// Where the point of a cell lies in the control's top view.
         /// </summary>
@@ -66,14 +60,14 @@ namespace Tortabex.Tests
 
         private static void Pilih(NChartControl c, int col, int row)
         {
-            Kirim(c, "OnMouseDown", Di(c, col, row, MouseButtons.Left));
-            Kirim(c, "OnMouseUp", Di(c, col, row, MouseButtons.Left));
+            Ui.Kirim(c, "OnMouseDown", Di(c, col, row, MouseButtons.Left));
+            Ui.Kirim(c, "OnMouseUp", Di(c, col, row, MouseButtons.Left));
         }
 
         private static void Tekan(NChartControl c, Keys keys)
         {
-            Kirim(c, "OnKeyDown", new KeyEventArgs(keys));
-            Kirim(c, "OnKeyUp", new KeyEventArgs(keys));
+            Ui.Kirim(c, "OnKeyDown", new KeyEventArgs(keys));
+            Ui.Kirim(c, "OnKeyUp", new KeyEventArgs(keys));
         }
 
         private static string Sel(DataGridView dgv, int col, int row)
@@ -189,19 +183,19 @@ namespace Tortabex.Tests
             {
                 DataGridView fuel = Ui.Field<DataGridView>(form, "dgv_fuel_file");
                 NChartControl c = ChartDari(fuel);
-                Kirim(c, "OnMouseMove", Di(c, 5, 3));
+                Ui.Kirim(c, "OnMouseMove", Di(c, 5, 3));
                 NRectangularCallout[] callout = Chart(c).ChildPanels.OfType<NRectangularCallout>().ToArray();
                 Assert.Equal(9, callout.Length);
                 Assert.Contains(callout, k => k.Text == "-2" && k.Anchor.Point.X == 5 * 267 && k.Anchor.Point.Z == 3 * 5);
                 Assert.True(Points(c).FillStyles.ContainsKey(5 * 21 + 3));
 
-                Kirim(c, "OnMouseDown", Di(c, 5, 3, MouseButtons.Left));
+                Ui.Kirim(c, "OnMouseDown", Di(c, 5, 3, MouseButtons.Left));
                 Assert.Empty(Chart(c).ChildPanels);
                 Assert.Equal(3, fuel.CurrentCell.RowIndex);
                 Assert.Equal(5, fuel.CurrentCell.ColumnIndex);
                 // Moving while pressed without Alt edits nothing.
-                Kirim(c, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 0, 0, 0));
-                Kirim(c, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Ui.Kirim(c, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 0, 0, 0));
+                Ui.Kirim(c, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Assert.Equal("-2", Sel(fuel, 5, 3));
                 Assert.Equal(-2, Surface(c).Data.GetValue(5, 3));
             }
@@ -213,7 +207,7 @@ namespace Tortabex.Tests
             using (Form1 form = BukaFile("ignition_file"))
             {
                 NChartControl c = ChartDari(Ui.Field<DataGridView>(form, "dgv_ignition_file"));
-                Kirim(c, "OnMouseMove", Di(c, 30, 3));
+                Ui.Kirim(c, "OnMouseMove", Di(c, 30, 3));
                 NRectangularCallout[] callout = Chart(c).ChildPanels.OfType<NRectangularCallout>().ToArray();
                 Assert.Equal(6, callout.Length);
                 Assert.All(callout, k => Assert.True(k.Anchor.Point.X <= 30 * 534));
@@ -314,7 +308,7 @@ namespace Tortabex.Tests
                 Assert.Equal("-15.05%", Sel(pattern, 5, 3));
                 Assert.Equal(-15.05, Surface(c).Data.GetValue(5, 3));
 
-                Kirim(c, "OnMouseMove", Di(c, 0, 0));
+                Ui.Kirim(c, "OnMouseMove", Di(c, 0, 0));
                 Assert.Equal(4, Chart(c).ChildPanels.Count);
                 Pilih(c, 5, 3);
                 Assert.Equal(3, pattern.CurrentCell.RowIndex);

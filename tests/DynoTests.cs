@@ -72,9 +72,9 @@ namespace Tortabex.Tests
                 int y = rpm.Height / 2;
                 return ViewerSetup.Jawab(() =>
                 {
-                    ViewerSetup.Kirim(rpm, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, px(dari), y, 0));
-                    ViewerSetup.Kirim(rpm, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, px(sampai), y, 0));
-                    ViewerSetup.Kirim(rpm, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, px(sampai), y, 0));
+                    Ui.Kirim(rpm, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, px(dari), y, 0));
+                    Ui.Kirim(rpm, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, px(sampai), y, 0));
+                    Ui.Kirim(rpm, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, px(sampai), y, 0));
                     Ui.DoEvents();
                 }, jawab);
             }
@@ -108,7 +108,7 @@ namespace Tortabex.Tests
                 Assert.Equal(new[] { "Capture this range for the Virtual Dyno?" }, d.Capture(105.2, 150.2, DialogResult.Yes));
                 Assert.Equal(new[] { d.Cap(0) }, Directory.GetFiles(d.Folder, "*.cap"));
                 // The user turns to another window: the dyno gives up the focus.
-                ViewerSetup.Kirim(d.D, "OnDeactivate", EventArgs.Empty);
+                Ui.Kirim(d.D, "OnDeactivate", EventArgs.Empty);
                 Assert.Equal("run1_Capture000", d.Tree.Nodes.Cast<TreeNode>().Single().Text);
                 Assert.True(d.Tree.Nodes[0].Checked);
 
@@ -143,7 +143,7 @@ namespace Tortabex.Tests
                 PlotView tps = Ui.Field<PlotView>(d.Viewer, "_tpsPlot");
                 tps.Refresh();
                 ScreenPoint titik = tps.Model.DefaultXAxis.Transform(130, 100, tps.Model.DefaultYAxis);
-                List<string> dialog = ViewerSetup.Jawab(() => ViewerSetup.Kirim(tps, "OnMouseDown",
+                List<string> dialog = ViewerSetup.Jawab(() => Ui.Kirim(tps, "OnMouseDown",
                     new MouseEventArgs(MouseButtons.Left, 1, (int)titik.X, (int)titik.Y, 0)), DialogResult.Yes, DialogResult.OK);
                 Assert.Equal(new[] { "Capture this range for the Virtual Dyno?", "Captured" }, dialog);
                 // The run of samples 100-159 around the click: RPM 3.0 up to 15.0.
@@ -229,7 +229,7 @@ namespace Tortabex.Tests
 
                 // In compare mode a run clicked in the tree is shown beside the compare file.
                 d.Tree.Nodes[0].Checked = true;
-                ViewerSetup.Kirim(d.Tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(d.Tree.Nodes[0], MouseButtons.Left, 1, 0, 0));
+                Ui.Kirim(d.Tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(d.Tree.Nodes[0], MouseButtons.Left, 1, 0, 0));
                 Assert.Equal(new[] { "lain_Capture000", "run1_Capture000" }, Judul(d.Afr));
 
                 ToolStripButton besar = d.F<ToolStripButton>("MaximizeGraph");
@@ -281,8 +281,8 @@ namespace Tortabex.Tests
 
                 // Cursor: a line where the chart is pressed, with the run's AFR there.
                 d.F<ToolStripButton>("Cursor_Button").PerformClick();
-                ViewerSetup.Kirim(afr, "OnMouseDown", di(8.0, 13));
-                ViewerSetup.Kirim(afr, "OnMouseUp", di(8.0, 13));
+                Ui.Kirim(afr, "OnMouseDown", di(8.0, 13));
+                Ui.Kirim(afr, "OnMouseUp", di(8.0, 13));
                 LineAnnotation garis = afr.Model.Annotations.OfType<LineAnnotation>().Single(a => (string)a.Tag == "AnnoX");
                 Assert.Equal(8.0, garis.X, 1);
                 PointAnnotation nilaiDi = afr.Model.Annotations.OfType<PointAnnotation>().Single();
@@ -291,9 +291,9 @@ namespace Tortabex.Tests
                 // Gradient: the slope over a dragged range in the run's legend title.
                 d.F<ToolStripButton>("Gradient").PerformClick();
                 Assert.DoesNotContain(afr.Model.Annotations, a => (string)a.Tag == "AnnoX");
-                ViewerSetup.Kirim(afr, "OnMouseDown", di(6.0, 13));
-                ViewerSetup.Kirim(afr, "OnMouseMove", di(10.0, 13));
-                ViewerSetup.Kirim(afr, "OnMouseUp", di(10.0, 13));
+                Ui.Kirim(afr, "OnMouseDown", di(6.0, 13));
+                Ui.Kirim(afr, "OnMouseMove", di(10.0, 13));
+                Ui.Kirim(afr, "OnMouseUp", di(10.0, 13));
                 Assert.StartsWith("run1_Capture000 = 0.", afr.Model.Series[0].Title);
                 Assert.EndsWith(" Av", afr.Model.Series[0].Title);
 
@@ -301,9 +301,9 @@ namespace Tortabex.Tests
                 d.F<ToolStripButton>("Pan").PerformClick();
                 Assert.Equal("run1_Capture000", afr.Model.Series[0].Title);
                 double kiri = x.ActualMinimum;
-                ViewerSetup.Kirim(afr, "OnMouseDown", di(8.0, 13));
-                ViewerSetup.Kirim(afr, "OnMouseMove", di(6.0, 13));
-                ViewerSetup.Kirim(afr, "OnMouseUp", di(6.0, 13));
+                Ui.Kirim(afr, "OnMouseDown", di(8.0, 13));
+                Ui.Kirim(afr, "OnMouseMove", di(6.0, 13));
+                Ui.Kirim(afr, "OnMouseUp", di(6.0, 13));
                 afr.Refresh();
                 Assert.True(x.ActualMinimum > kiri + 1);
                 d.F<ToolStripButton>("RescaleGraph").PerformClick();
@@ -327,14 +327,14 @@ namespace Tortabex.Tests
                     return new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0);
                 };
                 d.F<ToolStripButton>("Cursor_Button").PerformClick();
-                ViewerSetup.Kirim(combo, "OnMouseDown", diCombo(8.0));
-                ViewerSetup.Kirim(combo, "OnMouseUp", diCombo(8.0));
+                Ui.Kirim(combo, "OnMouseDown", diCombo(8.0));
+                Ui.Kirim(combo, "OnMouseUp", diCombo(8.0));
                 Assert.Equal(afrRpm.Points.First(p => p.X >= 7.99).Y.ToString("F2"),
                     combo.Model.Annotations.OfType<TextAnnotation>().Single(a => (string)a.Tag == "Value").Text);
                 d.F<ToolStripButton>("Gradient").PerformClick();
-                ViewerSetup.Kirim(combo, "OnMouseDown", diCombo(6.0));
-                ViewerSetup.Kirim(combo, "OnMouseMove", diCombo(10.0));
-                ViewerSetup.Kirim(combo, "OnMouseUp", diCombo(10.0));
+                Ui.Kirim(combo, "OnMouseDown", diCombo(6.0));
+                Ui.Kirim(combo, "OnMouseMove", diCombo(10.0));
+                Ui.Kirim(combo, "OnMouseUp", diCombo(10.0));
                 RectangleAnnotation rentang = combo.Model.Annotations.OfType<RectangleAnnotation>().Single();
                 Assert.Equal(6.0, rentang.MinimumX, 1);
                 Assert.Equal(10.0, rentang.MaximumX, 1);
@@ -369,9 +369,9 @@ namespace Tortabex.Tests
         {
             Rectangle sel = dgv.GetCellDisplayRectangle(col, 0, false);
             MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, sel.X + sel.Width / 2, sel.Y + sel.Height / 2, 0);
-            ViewerSetup.Kirim(dgv, "OnMouseDown", e);
-            ViewerSetup.Kirim(dgv, "OnMouseUp", e);
-            ViewerSetup.Kirim(dgv, "OnMouseClick", e);
+            Ui.Kirim(dgv, "OnMouseDown", e);
+            Ui.Kirim(dgv, "OnMouseUp", e);
+            Ui.Kirim(dgv, "OnMouseClick", e);
         }
 
         [Fact]
@@ -413,9 +413,9 @@ namespace Tortabex.Tests
                 ChartArea area = chart.ChartAreas[0];
                 Func<double, double, MouseEventArgs> di = (rpm, nilai) => new MouseEventArgs(MouseButtons.Left, 1,
                     (int)Math.Round(area.AxisX.ValueToPixelPosition(rpm)), (int)Math.Round(area.AxisY.ValueToPixelPosition(nilai)), 0);
-                ViewerSetup.Kirim(chart, "OnMouseDown", di(3500, 10));
-                ViewerSetup.Kirim(chart, "OnMouseMove", di(3500, -40));
-                ViewerSetup.Kirim(chart, "OnMouseUp", di(3500, -40));
+                Ui.Kirim(chart, "OnMouseDown", di(3500, 10));
+                Ui.Kirim(chart, "OnMouseMove", di(3500, -40));
+                Ui.Kirim(chart, "OnMouseUp", di(3500, -40));
                 Assert.InRange(Convert.ToInt32(fuel.Rows[0].Cells[10].Value), -41, -39);
                 Assert.Equal(Convert.ToInt32(fuel.Rows[0].Cells[10].Value), chart.Series[0].Points[10].YValues[0]);
 
@@ -433,7 +433,7 @@ namespace Tortabex.Tests
         {
             TextBox edit = Ui.Field<TextBox>(tree, "edit_text_box");
             edit.Text = label;
-            ViewerSetup.Kirim(edit, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            Ui.Kirim(edit, "OnKeyDown", new KeyEventArgs(Keys.Enter));
             Ui.DoEvents();
         }
 
@@ -457,9 +457,9 @@ namespace Tortabex.Tests
                 Assert.Equal(new[] { "run1_fast" }, Judul(d.Afr));
 
                 // Delete asks first; Cancel keeps the capture, OK removes it.
-                Assert.Single(ViewerSetup.Jawab(() => ViewerSetup.Kirim(tree, "OnKeyDown", new KeyEventArgs(Keys.Delete)), DialogResult.Cancel));
+                Assert.Single(ViewerSetup.Jawab(() => Ui.Kirim(tree, "OnKeyDown", new KeyEventArgs(Keys.Delete)), DialogResult.Cancel));
                 Assert.True(File.Exists(baru));
-                ViewerSetup.Jawab(() => ViewerSetup.Kirim(tree, "OnKeyDown", new KeyEventArgs(Keys.Delete)), DialogResult.OK);
+                ViewerSetup.Jawab(() => Ui.Kirim(tree, "OnKeyDown", new KeyEventArgs(Keys.Delete)), DialogResult.OK);
                 Assert.False(File.Exists(baru));
                 Assert.Empty(tree.Nodes);
                 Assert.Empty(d.Afr.Model.Series);

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -85,29 +84,15 @@ namespace Tortabex.Tests
             }
         }
 
-        private static void Protected(Control c, string name, EventArgs e)
-        {
-            for (Type t = c.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null);
-                if (m != null)
-                {
-                    m.Invoke(c, new object[] { e });
-                    return;
-                }
-            }
-            throw new MissingMethodException(c.GetType().Name, name);
-        }
-
         // A left click on the row header of a live table row.
         private static void KlikHeader(DataGridView dgv, int row)
         {
             dgv.FirstDisplayedScrollingRowIndex = row;
             Rectangle r = dgv.GetRowDisplayRectangle(row, false);
             MouseEventArgs m = new MouseEventArgs(MouseButtons.Left, 1, dgv.RowHeadersWidth / 2, r.Y + r.Height / 2, 0);
-            Protected(dgv, "OnMouseDown", m);
-            Protected(dgv, "OnMouseUp", m);
-            Protected(dgv, "OnMouseClick", m);
+            Ui.Kirim(dgv, "OnMouseDown", m);
+            Ui.Kirim(dgv, "OnMouseUp", m);
+            Ui.Kirim(dgv, "OnMouseClick", m);
             Ui.DoEvents();
         }
 
@@ -135,9 +120,9 @@ namespace Tortabex.Tests
             int x = (int)Math.Round(area.AxisX.ValueToPixelPosition(point.XValue));
             int y = (int)Math.Round(area.AxisY.ValueToPixelPosition(point.YValues[0]));
             int y2 = (int)Math.Round(area.AxisY.ValueToPixelPosition(value));
-            Protected(chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
-            Protected(chart, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x, y2, 0));
-            Protected(chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y2, 0));
+            Ui.Kirim(chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+            Ui.Kirim(chart, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x, y2, 0));
+            Ui.Kirim(chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y2, 0));
             Assert.InRange(point.YValues[0], value - 1.5, value + 1.5);
             return point.YValues[0];
         }
@@ -265,7 +250,7 @@ namespace Tortabex.Tests
                 imp.Rows[3].Cells[0].Selected = true;
                 ToolStripItem tambah = menu.Items[4];
                 Assert.StartsWith("Tambah 0.5", tambah.Text);
-                Protected(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(tambah));
+                Ui.Kirim(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(tambah));
 
                 Assert.Equal("7.5", imp.Rows[2].Cells[0].Value);
                 Assert.Equal("7.5", imp.Rows[3].Cells[0].Value);
@@ -305,14 +290,14 @@ namespace Tortabex.Tests
                 KlikHeader(v.Grid("dgv_live_it"), 7);
                 DataGridView inj = v.Grid("imp_inj_file1");
                 inj.CurrentCell = inj.Rows[8].Cells[0];
-                Protected(inj, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Up));
+                Ui.Kirim(inj, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Up));
                 Assert.Equal("13", inj.Rows[8].Cells[0].Value);
                 Assert.Equal(13, v.Chart("chart1_file1").Series[7].Points[8].YValues[0]);
 
                 KlikHeader(v.Grid("dgv_live_bm"), 7);
                 DataGridView bm = v.Grid("imp_bm1_file");
                 bm.CurrentCell = bm.Rows[8].Cells[0];
-                Protected(bm, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Down));
+                Ui.Kirim(bm, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Down));
                 Assert.Equal("7.03", bm.Rows[8].Cells[0].Value);
             }
         }

@@ -172,13 +172,6 @@ namespace Tortabex.Tests
             typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(item) });
         }
 
-        internal static void Kirim(Control c, string method, EventArgs e)
-        {
-            c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
-                .First(m => m.Name == method && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType.IsInstanceOfType(e))
-                .Invoke(c, new object[] { e });
-        }
-
         /// <summary>
         /// Runs the action and answers the modal dialogs it opens, the topmost first, with the
         /// answers in order: a string is typed into an input box and OK pressed, or chosen in a

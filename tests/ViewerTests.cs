@@ -40,7 +40,7 @@ namespace Tortabex.Tests
                 Ui.Click(Ui.Field<Button>(v, "button7"));
                 Ui.Click(Ui.Field<Button>(v, "button1"));
                 // The user looks at another window meanwhile.
-                ViewerSetup.Kirim(v, "OnDeactivate", EventArgs.Empty);
+                Ui.Kirim(v, "OnDeactivate", EventArgs.Empty);
                 SampaiBerhenti(v);
 
                 TrackBar geser = Ui.Field<TrackBar>(v, "geser");
@@ -194,19 +194,19 @@ namespace Tortabex.Tests
                 Assert.Equal("150..300", jendela(rpm));
 
                 // The wheel zooms every chart about the sample under the mouse; the keys pan them.
-                ViewerSetup.Kirim(rpm, "OnMouseWheel", Di(rpm, 200, MouseButtons.None, 120));
+                Ui.Kirim(rpm, "OnMouseWheel", Di(rpm, 200, MouseButtons.None, 120));
                 Ui.DoEvents();
                 Assert.Equal(jendela(rpm), jendela(tps));
                 Assert.True(rpm.Model.DefaultXAxis.ActualMaximum - rpm.Model.DefaultXAxis.ActualMinimum < 150);
                 Assert.NotEqual("50%", persen.Text);
                 double awal = tps.Model.DefaultXAxis.ActualMinimum;
-                ViewerSetup.Kirim(rpm, "OnKeyDown", new KeyEventArgs(Keys.Back));
+                Ui.Kirim(rpm, "OnKeyDown", new KeyEventArgs(Keys.Back));
                 Ui.DoEvents();
                 Assert.True(tps.Model.DefaultXAxis.ActualMinimum > awal);
 
                 // A right click puts one cursor at that sample on every chart and, while stopped,
                 // moves the live tables to the sample's cell (150: full throttle, column 48).
-                ViewerSetup.Kirim(rpm, "OnMouseDown", Di(rpm, 150, MouseButtons.Right));
+                Ui.Kirim(rpm, "OnMouseDown", Di(rpm, 150, MouseButtons.Right));
                 foreach (PlotView plot in Ui.Field<TableLayoutPanel>(v, "tableLayoutPanel3").Controls.OfType<PlotView>())
                 {
                     LineAnnotation garis = plot.Model.Annotations.OfType<LineAnnotation>().Single(a => (string)a.Tag == "AnnoX");
@@ -291,8 +291,8 @@ namespace Tortabex.Tests
                 // Two cells chosen, then the right click that opens the menu on one of them.
                 ViewerSetup.Pilih(live, 4, 30, 4, 31);
                 Point sel = ViewerSetup.Di(live, 4, 30);
-                ViewerSetup.Kirim(live, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, sel.X, sel.Y, 0));
-                ViewerSetup.Kirim(live, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, sel.X, sel.Y, 0));
+                Ui.Kirim(live, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, sel.X, sel.Y, 0));
+                Ui.Kirim(live, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, sel.X, sel.Y, 0));
                 Ui.DoEvents();
                 List<string> dialog = ViewerSetup.Jawab(() => Menu(v, "contextMenuStrip1", "Set Value"), "150", DialogResult.OK, "42");
                 Assert.Equal(new[] { "Set Value", "Set Value Range (-100 - 100)", "Set Value" }, dialog);
