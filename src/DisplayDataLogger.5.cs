@@ -186,7 +186,7 @@ namespace Tortabex
                 // below.
                 var linedot = (LineSeries)plotView.ActualModel.Series[0];
                 if (linedot.Points.Count == 0) return;
-                // The cursor X, truncated, is used as an index into ActualPoints. This assumes
+                // The cursor X, truncated, is used as an index into Points. This assumes
                 // point n sits at X = n. Out-of-range values are clamped to the first or last
                 // point, for example X = -3 gives point 0.
                 var x = (int)lineAnno.X;

@@ -27,7 +27,6 @@ namespace Tortabex
         private DataGridView dgv_pattern;
         private Button tombol_baca_log_ecu;
         private Timer timer_ecu;
-        private ToolTip tip_ecu;
 
         private SerialCommHandler link_ecu;
         private CalnotixDataManagement data_ecu;
@@ -39,12 +38,10 @@ namespace Tortabex
 
         private void buat_menu_ecu()
         {
-            tip_ecu = new ToolTip(components);
             pilih_koneksi_ecu = new ComboBox { Name = "pilih_koneksi_ecu", DropDownStyle = ComboBoxStyle.DropDownList, Width = 86, Margin = new Padding(1) };
             pilih_koneksi_ecu.Items.AddRange(Enum.GetNames(typeof(SerialCommHandler.ConnectionType)));
             alamat_ecu = new TextBox { Name = "alamat_ecu", Width = 69, Margin = new Padding(1) };
             port_ecu = new TextBox { Name = "port_ecu", Width = 37, Margin = new Padding(1) };
-            tip_ecu.SetToolTip(port_ecu, "TCP port of the WiFi extender");
             tombol_sambung_ecu = tombol("tombol_sambung_ecu", "Connect", tombol_sambung_ecu_Click);
             tombol_get_map = tombol("tombol_get_map", "Get Map", tombol_get_map_Click);
             tombol_pattern = tombol("tombol_pattern", "Pattern", tombol_pattern_Click);
@@ -118,7 +115,6 @@ namespace Tortabex
             alamat_ecu.Text = pakai_serial() ? Settings.Default.EcuPortName : Settings.Default.EcuHost;
             port_ecu.Text = Settings.Default.EcuPort > 0 ? Settings.Default.EcuPort.ToString() : "";
             port_ecu.Enabled = !pakai_serial();
-            tip_ecu.SetToolTip(alamat_ecu, pakai_serial() ? "Serial port name" : "Host of the WiFi extender");
         }
 
         private void simpan_setting_ecu()

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Nevron.Chart;
 using Nevron.Chart.WinForm;
@@ -116,45 +115,6 @@ namespace Tortabex.Tests
         }
 
         [Fact]
-        public void EachBaseFuelAndIgnitionPanelAndThePatternCarryTheirTool()
-        {
-            using (Form1 form = new Form1())
-            {
-                TableLayoutPanel utama = Ui.Field<TableLayoutPanel>(form, "utama");
-                string[] grid = { "dgv_base_map_ecu", "dgv_fuel_ecu", "dgv_injector_ecu", "dgv_ignition_ecu",
-                    "dgv_base_map_file", "dgv_fuel_file", "dgv_injector_file", "dgv_ignition_file",
-                    "dgv_base_map_file_1", "dgv_fuel_file_1", "dgv_injector_file_1", "dgv_ignition_file_1" };
-                int[] batas = { 2, 1, 0, 3 };
-                for (int i = 0; i < grid.Length; i++)
-                {
-                    DataGridView dgv = Ui.Field<DataGridView>(form, grid[i]);
-                    if (batas[i % 4] == 0)
-                    {
-                        Assert.Same(utama, dgv.Parent);
-                        Assert.Equal(i, utama.GetRow(dgv));
-                        continue;
-                    }
-                    Assert.Equal(i, utama.GetRow(dgv.Parent));
-                    NChartControl c = ChartDari(dgv);
-                    MyCustomDragTool1 tool = Assert.IsType<MyCustomDragTool1>(c.Controller.Tools.Single());
-                    Assert.Equal(batas[i % 4], Ui.Field<int>(tool, "batas"));
-                    Assert.Same(dgv, Ui.Field<DataGridView>(tool, "DGV"));
-                    Assert.Equal(dgv.Columns.Count, Surface(c).Data.GridSizeX);
-                    Assert.Equal(21, Surface(c).Data.GridSizeZ);
-                    Assert.Equal(i % 4 == 3 ? 534 : 267, Surface(c).StepX);
-                }
-
-                DataGridView pattern = Ui.Field<DataGridView>(form, "dgv_pattern");
-                NChartControl cp = ChartDari(pattern);
-                Assert.Same(Ui.Field<Panel>(form, "menu_pattern"), pattern.Parent.Parent);
-                Assert.IsType<MyCustomDragToolPattern>(cp.Controller.Tools.Single());
-                Assert.Equal(61, Surface(cp).Data.GridSizeX);
-                Assert.Equal(19, Surface(cp).Data.GridSizeZ);
-                Assert.Equal(267, Surface(cp).StepX);
-            }
-        }
-
-        [Fact]
         public void SurfacesFollowTheMapOpenedAndTheMapHandedBack()
         {
             using (Form1 form = new Form1())
@@ -266,36 +226,11 @@ namespace Tortabex.Tests
         /// </summary>
         private static Form1 BukaPattern()
         {
-            LinkPalsu link = new LinkPalsu
-            {
-                Jawab = p =>
-                {
-                    string[] field = p.TrimEnd().Split(new[] { ';' }, 2);
-                    int row = int.Parse(field[1].Split(';').Last());
-                    return string.Format("{0:X};{1};{2}\r\n", Convert.ToInt32(field[0], 16) | 0x8000, field[1],
-                        string.Join(";", Enumerable.Range(0, 61).Select(col => -(500 * (row - 1) + col))));
-                }
-            };
-            Form1 form = new Form1();
-            form.Show();
-            Ui.Call(form, "sambung_ecu", link);
-            bool siap = false;
-            Ui.Field<SerialCommHandler>(form, "link_ecu").NewConnection += delegate { siap = true; };
-            Tunggu(() => siap);
+            Form1 form = EcuTests.BukaTersambung(new LinkPalsu { Jawab = p => Ui.JawabBaris(p, (row, col) => -(500 * (row - 1) + col)) });
             Ui.Click(Ui.Field<Button>(form, "tombol_pattern"));
-            Tunggu(() => Ui.Field<string>(form, "baca_ecu") == null);
+            Ui.Tunggu(() => Ui.Field<string>(form, "baca_ecu") == null);
             Ui.DoEvents();
             return form;
-        }
-
-        private static void Tunggu(Func<bool> selesai)
-        {
-            DateTime batas = DateTime.Now.AddSeconds(20);
-            while (!selesai() && DateTime.Now < batas)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         [Fact]

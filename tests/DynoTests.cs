@@ -70,7 +70,7 @@ namespace Tortabex.Tests
                 rpm.Refresh();
                 Func<double, int> px = x => (int)Math.Round(rpm.Model.DefaultXAxis.Transform(x));
                 int y = rpm.Height / 2;
-                return ViewerSetup.Jawab(() =>
+                return Ui.Jawab(() =>
                 {
                     Ui.Kirim(rpm, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, px(dari), y, 0));
                     Ui.Kirim(rpm, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, px(sampai), y, 0));
@@ -143,7 +143,7 @@ namespace Tortabex.Tests
                 PlotView tps = Ui.Field<PlotView>(d.Viewer, "_tpsPlot");
                 tps.Refresh();
                 ScreenPoint titik = tps.Model.DefaultXAxis.Transform(130, 100, tps.Model.DefaultYAxis);
-                List<string> dialog = ViewerSetup.Jawab(() => Ui.Kirim(tps, "OnMouseDown",
+                List<string> dialog = Ui.Jawab(() => Ui.Kirim(tps, "OnMouseDown",
                     new MouseEventArgs(MouseButtons.Left, 1, (int)titik.X, (int)titik.Y, 0)), DialogResult.Yes, DialogResult.OK);
                 Assert.Equal(new[] { "Capture this range for the Virtual Dyno?", "Captured" }, dialog);
                 // The run of samples 100-159 around the click: RPM 3.0 up to 15.0.
@@ -221,9 +221,9 @@ namespace Tortabex.Tests
                 Button buka = d.F<Button>("OpenFile");
                 Assert.True(buka.Enabled);
                 // The log's own capture is refused as the file to compare with.
-                Assert.Equal(new[] { "Browse Virtual Dyno File", "Cannot Open Same File" }, ViewerSetup.Jawab(() => buka.PerformClick(), d.Cap(0)));
+                Assert.Equal(new[] { "Browse Virtual Dyno File", "Cannot Open Same File" }, Ui.Jawab(() => buka.PerformClick(), d.Cap(0)));
                 Assert.Empty(Judul(d.Afr).Except(new[] { "run1_Capture000" }));
-                ViewerSetup.Jawab(() => buka.PerformClick(), lain);
+                Ui.Jawab(() => buka.PerformClick(), lain);
                 Assert.Equal(new[] { "lain_Capture000" }, Judul(d.Afr));
                 Assert.False(d.Tree.Nodes[0].Checked);
 
@@ -246,7 +246,7 @@ namespace Tortabex.Tests
                 // The RPM filter opens on the range shown, refuses a minimum above the maximum,
                 // and cuts the runs and the table to what it is given.
                 List<string> awal = new List<string>();
-                List<string> dialog = ViewerSetup.Jawab(() => d.F<ToolStripButton>("RpmFilter").PerformClick(),
+                List<string> dialog = Ui.Jawab(() => d.F<ToolStripButton>("RpmFilter").PerformClick(),
                     Filter(10000, 6000, awal), DialogResult.OK, Filter(6000, 10000));
                 Assert.Equal(new[] { "RPM Filter", "Min RPM must be lower than Max RPM", "RPM Filter" }, dialog);
                 Assert.Equal("4000..13000", awal.Single());
@@ -258,7 +258,8 @@ namespace Tortabex.Tests
                 Percepatan(tabel, 1, 6.0, 10.0, t10 - t6);
             }
         }
-            [Fact]
+
+        [Fact]
         public void ChartViewsToolsSmoothingAndTheAfrSetPoint()
         {
             using (Dyno d = new Dyno())
@@ -359,7 +360,7 @@ namespace Tortabex.Tests
         {
             ViewerSetup.Klik(d.F<ContextMenuStrip>("ctx_menu_strip_fuel").Items.Cast<ToolStripItem>().First(i => i.Text.StartsWith(teks)));
             System.ComponentModel.BackgroundWorker worker = d.F<System.ComponentModel.BackgroundWorker>("background_copy");
-            ViewerSetup.Tunggu(() => !worker.IsBusy, 10);
+            Ui.Tunggu(() => !worker.IsBusy, 10);
         }
 
         /// <summary>
@@ -390,7 +391,7 @@ namespace Tortabex.Tests
 
                 // A cell through the context menu, refusing a value past 100.
                 ViewerSetup.Pilih(fuel, 0, 5, 0, 6);
-                List<string> dialog = ViewerSetup.Jawab(() => Menu(d, "Set Value"), "101", DialogResult.OK, "30");
+                List<string> dialog = Ui.Jawab(() => Menu(d, "Set Value"), "101", DialogResult.OK, "30");
                 Assert.Equal(new[] { "Set Value", "Set Value Range (-100 - 100)", "Set Value" }, dialog);
                 Assert.Equal("30", fuel.Rows[0].Cells[5].Value);
                 Assert.Equal("30", fuel.Rows[0].Cells[6].Value);
@@ -419,7 +420,7 @@ namespace Tortabex.Tests
                 Assert.InRange(Convert.ToInt32(fuel.Rows[0].Cells[10].Value), -41, -39);
                 Assert.Equal(Convert.ToInt32(fuel.Rows[0].Cells[10].Value), chart.Series[0].Points[10].YValues[0]);
 
-                Assert.Equal(new[] { "Saved" }, ViewerSetup.Jawab(() => d.F<ToolStripButton>("SaveMap").PerformClick()));
+                Assert.Equal(new[] { "Saved" }, Ui.Jawab(() => d.F<ToolStripButton>("SaveMap").PerformClick()));
                 Assert.Equal(Baris(fuel, 0), Baris(ViewerSetup.Grid(d.Viewer, "dgv_live"), 20));
                 Assert.Equal(Baris(fuel, 0).Select(Convert.ToString), Baris(ViewerSetup.Grid(d.Form, "dgv_fuel_file"), 20));
                 Assert.Equal("19", Convert.ToString(ViewerSetup.Grid(d.Form, "dgv_fuel_file").Rows[19].Cells[0].Value));
@@ -447,7 +448,7 @@ namespace Tortabex.Tests
                 tree.SelectedNode = tree.Nodes[0];
                 d.F<ToolStripMenuItem>("renameToolStripMenuItem").PerformClick();
                 Assert.Equal(new[] { "Invalid label name.\nThe invalid characters are: '@','.', ',','!',')','('" },
-                    ViewerSetup.Jawab(() => Ketik(tree, "a.b")));
+                    Ui.Jawab(() => Ketik(tree, "a.b")));
                 Assert.True(File.Exists(d.Cap(0)));
                 Ketik(tree, "fast");
                 string baru = Path.Combine(d.Folder, "run1_fast.cap");
@@ -457,9 +458,9 @@ namespace Tortabex.Tests
                 Assert.Equal(new[] { "run1_fast" }, Judul(d.Afr));
 
                 // Delete asks first; Cancel keeps the capture, OK removes it.
-                Assert.Single(ViewerSetup.Jawab(() => Ui.Kirim(tree, "OnKeyDown", new KeyEventArgs(Keys.Delete)), DialogResult.Cancel));
+                Assert.Single(Ui.Jawab(() => Ui.Kirim(tree, "OnKeyDown", new KeyEventArgs(Keys.Delete)), DialogResult.Cancel));
                 Assert.True(File.Exists(baru));
-                ViewerSetup.Jawab(() => Ui.Kirim(tree, "OnKeyDown", new KeyEventArgs(Keys.Delete)), DialogResult.OK);
+                Ui.Jawab(() => Ui.Kirim(tree, "OnKeyDown", new KeyEventArgs(Keys.Delete)), DialogResult.OK);
                 Assert.False(File.Exists(baru));
                 Assert.Empty(tree.Nodes);
                 Assert.Empty(d.Afr.Model.Series);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Tortabex.Protocol;
 using Xunit;
@@ -12,34 +11,14 @@ namespace Tortabex.Tests
 {
     public class EcuTests
     {
-        /// <summary>
-        /// Answers a read "CODE;param" in the ECU's reply form; value = row + column.
-        /// </summary>
-        private static string JawabBaris(string perintah)
-        {
-            string[] field = perintah.TrimEnd().Split(new[] { ';' }, 2);
-            int row = int.Parse(field[1].Split(';').Last());
-            return string.Format("{0:X};{1};{2}\r\n", Convert.ToInt32(field[0], 16) | 0x8000, field[1], string.Join(";", Enumerable.Range(row, 61)));
-        }
-
-        private static void Tunggu(Func<bool> selesai)
-        {
-            DateTime batas = DateTime.Now.AddSeconds(20);
-            while (!selesai() && DateTime.Now < batas)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         private static void Tersambung(SerialCommHandler handler)
         {
             bool siap = false;
             handler.NewConnection += delegate { siap = true; };
-            Tunggu(() => siap);
+            Ui.Tunggu(() => siap);
         }
 
-        private static Form1 BukaTersambung(LinkPalsu link)
+        internal static Form1 BukaTersambung(LinkPalsu link)
         {
             Form1 form = new Form1();
             form.Show();
@@ -59,10 +38,10 @@ namespace Tortabex.Tests
         [Fact]
         public void GetMapFillsTheFourEcuGridsAndSetsTheFlag()
         {
-            using (Form1 form = BukaTersambung(new LinkPalsu { Jawab = JawabBaris }))
+            using (Form1 form = BukaTersambung(new LinkPalsu { Jawab = p => Ui.JawabBaris(p, (row, col) => row + col) }))
             {
                 Ui.Click(Ui.Field<Button>(form, "tombol_get_map"));
-                Tunggu(() => Ui.Field<string>(form, "baca_ecu") == null);
+                Ui.Tunggu(() => Ui.Field<string>(form, "baca_ecu") == null);
                 Assert.True(form.sudah_get_map_emap);
                 string[] grid = { "dgv_base_map_ecu", "dgv_fuel_ecu", "dgv_injector_ecu", "dgv_ignition_ecu" };
                 string[] nilai = { "0.08", "8", "8", "6.5" };
@@ -84,7 +63,7 @@ namespace Tortabex.Tests
             {
                 Ui.Field<CalnotixDataManagement>(form, "data_ecu").WaktuTunggu = TimeSpan.FromSeconds(1);
                 Ui.Click(Ui.Field<Button>(form, "tombol_get_map"));
-                Tunggu(() => Ui.Field<string>(form, "baca_ecu") == null);
+                Ui.Tunggu(() => Ui.Field<string>(form, "baca_ecu") == null);
                 Assert.False(form.sudah_get_map_emap);
                 Assert.Contains("failed", Ui.Field<string>(form, "pesan_ecu"));
                 // Sent again and never past the first read: it stayed queued.

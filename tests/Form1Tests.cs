@@ -49,8 +49,7 @@ namespace Tortabex.Tests
             using (Form1 form = Buka())
             {
                 CheckBox fuel = Ui.Field<CheckBox>(form, "fuel_ecu");
-                int dialogs = Ui.CloseDialogs(() => Ui.Click(fuel));
-                Assert.Equal(1, dialogs);
+                Assert.Single(Ui.Jawab(() => Ui.Click(fuel)));
                 Assert.False(fuel.Checked);
                 Assert.False(Ui.Field<TableLayoutPanel>(form, "utama").Visible);
                 Assert.True(Ui.Field<Panel>(form, "utama_menu").Visible);

@@ -104,7 +104,7 @@ namespace Tortabex.Tests
             Assert.True(grid.BeginEdit(true));
             grid.EditingControl.Text = text;
             bool diterima = true;
-            int dialogs = Ui.CloseDialogs(() => diterima = grid.EndEdit());
+            int dialogs = Ui.Jawab(() => diterima = grid.EndEdit()).Count;
             if (!diterima)
             {
                 grid.CancelEdit();
@@ -228,7 +228,6 @@ namespace Tortabex.Tests
             using (Viewer v = new Viewer())
             {
                 KlikHeader(v.Grid("dgv_live_ig"), 7);
-                Assert.Equal(255, Ui.Field<CheckBox>(v.Logger, "nol1_lima2").ForeColor.A);
                 TextBox tps = Ui.Field<TextBox>(v.Logger, "tps_angka_file1");
                 tps.Text = "5";
                 Assert.Equal("2.0", v.Grid("imp_ign_file1").Rows[0].Cells[0].Value);

@@ -48,25 +48,22 @@ namespace Tortabex.Tests
         }
 
         [Fact]
-        public void AMapHandedBackIsSavedOnLeavingAndReopens()
+        public void AnEditedMapIsSavedOnLeavingAndReopens()
         {
             string path = TulisMapFile();
             using (Form1 form = new Form1())
             {
                 form.Show();
                 form.baca_map_file(1, path);
-                DataGridView dariViewer = new DataGridView();
-                for (int col = 0; col < 61; col++)
-                {
-                    dariViewer.Columns.Add(col.ToString(), "");
-                }
-                dariViewer.Rows.Add(21);
-                dariViewer.Rows[4].Cells[9].Value = "42";
-                form.GetFuelDataFM(dariViewer);
+                Ui.Click(Ui.Field<CheckBox>(form, "fuel_file"));
+                DataGridView grid = Ui.Field<DataGridView>(form, "dgv_fuel_file");
+                grid.CurrentCell = grid.Rows[4].Cells[9];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "42";
+                Assert.True(grid.EndEdit());
                 Assert.NotEqual(0, form.perlu_save);
 
-                int asked = Ui.CloseDialogs(() => Ui.Click(Ui.Field<CheckBox>(form, "fuel_file")), DialogResult.Yes);
-                Assert.Equal(1, asked);
+                Assert.Single(Ui.Jawab(() => Ui.Click(Ui.Field<CheckBox>(form, "base_map_file")), DialogResult.Yes));
                 Assert.Equal(0, form.perlu_save);
             }
             using (Form1 form = new Form1())

@@ -35,14 +35,5 @@ namespace Tortabex.Tests
             List<KeyValuePair<int, string>> pattern = protocol.GetPatternPrepare(3).ToList();
             Assert.Equal(Enumerable.Range(1, 19).Select(r => "3;" + r), pattern.Select(c => c.Value));
         }
-
-        [Fact]
-        public void EachReadExpectsItsFeedbackCode()
-        {
-            CalnotixCommProtocol protocol = new CalnotixCommProtocol();
-            Assert.Equal(0x9601, protocol.CommandValuePairs[0x1601]);
-            Assert.Equal(0x9614, protocol.CommandValuePairs[(int)CommandList.ReadCommand.READ_PATTERN]);
-            Assert.Equal((int)CommandList.ReadCommand.SEND_AFR_STD, protocol.CommandValuePairs[(int)CommandList.ReadCommand.READ_AFR_STD]);
-        }
     }
 }

@@ -117,17 +117,6 @@ namespace Tortabex.Tests
             folders.Clear();
         }
 
-        /// <summary>
-        /// Lets the program run (timers, posted work) until the condition holds or the time is up.
-        /// </summary>
-        internal static void Tunggu(Func<bool> kondisi, int detik)
-        {
-            for (DateTime batas = DateTime.Now.AddSeconds(detik); !kondisi() && DateTime.Now < batas;)
-            {
-                Application.DoEvents();
-            }
-        }
-
         internal static DataGridView Grid(object o, string name)
         {
             return Ui.Field<DataGridView>(o, name);
@@ -172,111 +161,5 @@ namespace Tortabex.Tests
             typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(item) });
         }
 
-        /// <summary>
-        /// Runs the action and answers the modal dialogs it opens, the topmost first, with the
-        /// answers in order: a string is typed into an input box and OK pressed, or chosen in a
-        /// file dialog; a DialogResult closes a message box (or other dialog) with it; an
-        /// Action&lt;Form&gt; handles a dialog itself. Without a fitting answer a message box gets
-        /// OK and any other dialog Cancel. Returns what each dialog showed: a message box its
-        /// text, any other dialog its title.
-        /// </summary>
-        internal static List<string> Jawab(Action action, params object[] jawaban)
-        {
-            List<string> dilihat = new List<string>();
-            Queue<object> antri = new Queue<object>(jawaban);
-            Form terakhir = null;
-            Form sibuk = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
-                if (f == null || f == sibuk || f == terakhir)
-                {
-                    return;
-                }
-                terakhir = f;
-                object jawab = antri.Count > 0 ? antri.Peek() : null;
-                Type t = f.GetType();
-                if (t.Name == "MessageBoxForm")
-                {
-                    dilihat.Add((string)t.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                    Tutup(f, jawab is DialogResult ? (DialogResult)antri.Dequeue() : DialogResult.OK);
-                }
-                else if (t.Name == "DialogForm")
-                {
-                    dilihat.Add(f.Text);
-                    object dialog = t.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                    if (jawab is string)
-                    {
-                        antri.Dequeue();
-                        FieldInfo nama = typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic);
-                        FieldInfo tombol = typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic);
-                        ((ComboBox)nama.GetValue(dialog)).Text = (string)jawab;
-                        Lakukan(f, () => ((Button)tombol.GetValue(dialog)).PerformClick(), () => { sibuk = null; terakhir = null; });
-                        sibuk = f;
-                    }
-                    else
-                    {
-                        Tutup(f, DialogResult.Cancel);
-                    }
-                }
-                else if (jawab is Action<Form>)
-                {
-                    dilihat.Add(f.Text);
-                    antri.Dequeue();
-                    Action<Form> sendiri = (Action<Form>)jawab;
-                    sibuk = f;
-                    Lakukan(f, () => sendiri(f), () => { sibuk = null; terakhir = null; });
-                }
-                else if (f.Controls.OfType<TextBox>().Any() && jawab is string)
-                {
-                    dilihat.Add(f.Text);
-                    antri.Dequeue();
-                    f.Controls.OfType<TextBox>().First().Text = (string)jawab;
-                    Button ok = f.Controls.OfType<Button>().First(b => b.Text == "OK");
-                    sibuk = f;
-                    Lakukan(f, () => ok.PerformClick(), () => { sibuk = null; terakhir = null; });
-                }
-                else
-                {
-                    dilihat.Add(f.Text);
-                    Tutup(f, jawab is DialogResult ? (DialogResult)antri.Dequeue() : DialogResult.Cancel);
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return dilihat;
-        }
-
-        private static void Tutup(Form f, DialogResult hasil)
-        {
-            f.DialogResult = hasil;
-            f.Close();
-        }
-
-        // A click that may open a further dialog runs outside the timer's tick, so the tick
-        // answers that dialog too; the same form is answered again once the click returns.
-        private static void Lakukan(Form f, Action aksi, Action selesai)
-        {
-            f.BeginInvoke((MethodInvoker)delegate
-            {
-                try
-                {
-                    aksi();
-                }
-                finally
-                {
-                    selesai();
-                }
-            });
-        }
     }
 }

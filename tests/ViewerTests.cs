@@ -27,7 +27,7 @@ namespace Tortabex.Tests
         private static void SampaiBerhenti(DisplayDataLogger v)
         {
             Timer timer = Ui.Field<Timer>(v, "timer1");
-            ViewerSetup.Tunggu(() => !timer.Enabled, 20);
+            Ui.Tunggu(() => !timer.Enabled, 20);
         }
 
         [Fact]
@@ -129,7 +129,7 @@ namespace Tortabex.Tests
                 geser.Value = 10;
                 Ui.Click(Ui.Field<Button>(v, "button1"));
                 Assert.False(geser.Enabled);
-                ViewerSetup.Tunggu(() => geser.Value != 10, 10);
+                Ui.Tunggu(() => geser.Value != 10, 10);
                 Ui.Click(Ui.Field<Button>(v, "button2"));
                 Assert.True(geser.Enabled);
                 Assert.False(timer.Enabled);
@@ -246,7 +246,7 @@ namespace Tortabex.Tests
             ContextMenuStrip menu = Ui.Field<ContextMenuStrip>(v, strip);
             ViewerSetup.Klik(menu.Items.Cast<ToolStripItem>().First(i => i.Text.StartsWith(teks)));
             System.ComponentModel.BackgroundWorker worker = Ui.Field<System.ComponentModel.BackgroundWorker>(v, "background_copy");
-            ViewerSetup.Tunggu(() => !worker.IsBusy, 10);
+            Ui.Tunggu(() => !worker.IsBusy, 10);
         }
 
         [Fact]
@@ -294,7 +294,7 @@ namespace Tortabex.Tests
                 Ui.Kirim(live, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, sel.X, sel.Y, 0));
                 Ui.Kirim(live, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, sel.X, sel.Y, 0));
                 Ui.DoEvents();
-                List<string> dialog = ViewerSetup.Jawab(() => Menu(v, "contextMenuStrip1", "Set Value"), "150", DialogResult.OK, "42");
+                List<string> dialog = Ui.Jawab(() => Menu(v, "contextMenuStrip1", "Set Value"), "150", DialogResult.OK, "42");
                 Assert.Equal(new[] { "Set Value", "Set Value Range (-100 - 100)", "Set Value" }, dialog);
                 Assert.Equal("42", Nilai(live, 4, 30));
                 Assert.Equal("42", Nilai(live, 4, 31));
@@ -312,7 +312,7 @@ namespace Tortabex.Tests
                 DataGridView live = ViewerSetup.Grid(v, "dgv_live");
                 // Add clamps each cell to 100 (5 + 96); 1 + 96 stays 97.
                 ViewerSetup.Pilih(live, 5, 0, 5, 4);
-                ViewerSetup.Jawab(() => Menu(v, "contextMenuStrip1", "Add Value"), "96");
+                Ui.Jawab(() => Menu(v, "contextMenuStrip1", "Add Value"), "96");
                 Assert.Equal("100", Nilai(live, 5, 0));
                 Assert.Equal("97", Nilai(live, 5, 4));
                 // A step past 100 is not taken; a step down takes every selected cell.
@@ -336,7 +336,7 @@ namespace Tortabex.Tests
                 ViewerSetup.Pilih(ViewerSetup.Grid(v, "dgv_live_ig"), 1, 1);
                 Menu(v, "contextMenuStrip2", "Copy");
                 ViewerSetup.Pilih(live, 12, 30);
-                Assert.Equal(new[] { "Cannot Paste Value from different MAP" }, ViewerSetup.Jawab(() => Menu(v, "contextMenuStrip1", "Paste")));
+                Assert.Equal(new[] { "Cannot Paste Value from different MAP" }, Ui.Jawab(() => Menu(v, "contextMenuStrip1", "Paste")));
                 Assert.Equal("6", Nilai(live, 12, 30));
 
                 // Interpolation fills between the selected ends of a row.
@@ -360,14 +360,14 @@ namespace Tortabex.Tests
                 DisplayDataLogger v = p.Viewer;
                 DataGridView ig = ViewerSetup.Grid(v, "dgv_live_ig");
                 ViewerSetup.Pilih(ig, 3, 4, 3, 5);
-                List<string> dialog = ViewerSetup.Jawab(() => Menu(v, "contextMenuStrip2", "Set Value"), "12.3", DialogResult.OK, "12.5");
+                List<string> dialog = Ui.Jawab(() => Menu(v, "contextMenuStrip2", "Set Value"), "12.3", DialogResult.OK, "12.5");
                 Assert.Equal(new[] { "Set Value", "Set Value Range (0.0 - 90.0) step 0.5", "Set Value" }, dialog);
                 Assert.Equal("12.5", Nilai(ig, 3, 4));
                 Assert.Equal("12.5", Nilai(ig, 3, 5));
 
                 // Add clamps to 0 (2.0 - 5) and keeps 12.5 - 5.
                 ViewerSetup.Pilih(ig, 2, 4, 3, 4);
-                ViewerSetup.Jawab(() => Menu(v, "contextMenuStrip2", "Add Value"), "-5");
+                Ui.Jawab(() => Menu(v, "contextMenuStrip2", "Add Value"), "-5");
                 Assert.Equal("0", Nilai(ig, 2, 4));
                 Assert.Equal("7.5", Nilai(ig, 3, 4));
                 ViewerSetup.Pilih(ig, 3, 4);
@@ -399,12 +399,12 @@ namespace Tortabex.Tests
                 DisplayDataLogger v = p.Viewer;
                 ViewerSetup.Grid(v, "dgv_live").Rows[4].Cells[9].Value = "42";
                 ViewerSetup.Grid(v, "dgv_live_ig").Rows[3].Cells[4].Value = "33.5";
-                Assert.Equal(new[] { "Data Saved" }, ViewerSetup.Jawab(() => Ui.Click(Ui.Field<Button>(v, "button4"))));
+                Assert.Equal(new[] { "Data Saved" }, Ui.Jawab(() => Ui.Click(Ui.Field<Button>(v, "button4"))));
                 Assert.Equal("42", Nilai(ViewerSetup.Grid(form, "dgv_fuel_file"), 4, 9));
                 Assert.Equal("33.5", Nilai(ViewerSetup.Grid(form, "dgv_ignition_file"), 3, 4));
                 Assert.Equal(1 << 1, form.perlu_save);
                 // Sent, so closing asks nothing.
-                Assert.Empty(ViewerSetup.Jawab(() => Ui.Click(Ui.Field<Button>(v, "button3"))));
+                Assert.Empty(Ui.Jawab(() => Ui.Click(Ui.Field<Button>(v, "button3"))));
                 Assert.True(v.IsDisposed);
 
                 form.baca_map_file(2, MapFileTests.TulisMapFile());
@@ -412,7 +412,7 @@ namespace Tortabex.Tests
                 DisplayDataLogger v2 = form.buka_data_logger(ViewerSetup.Log(), Path.Combine(ViewerSetup.Folder(), "run2.txt"));
                 Ui.Click(Ui.Field<Button>(v2, "button7"));
                 ViewerSetup.Grid(v2, "dgv_live").Rows[4].Cells[9].Value = "-42";
-                ViewerSetup.Jawab(() => Ui.Click(Ui.Field<Button>(v2, "button12")));
+                Ui.Jawab(() => Ui.Click(Ui.Field<Button>(v2, "button12")));
                 Assert.Equal("-42", Nilai(ViewerSetup.Grid(form, "dgv_fuel_file_1"), 4, 9));
                 Assert.Equal("42", Nilai(ViewerSetup.Grid(form, "dgv_fuel_file"), 4, 9));
                 Assert.Equal((1 << 1) | (1 << 2), form.perlu_save);
@@ -429,7 +429,7 @@ namespace Tortabex.Tests
                 DisplayDataLogger v = p.Viewer;
                 List<string> dibaca = form.GetList().ToList();
                 string path = Path.Combine(ViewerSetup.Folder(), "simpan.txt");
-                Assert.Equal(new[] { "Save Data Logger to PC", "Data Saved" }, ViewerSetup.Jawab(() => Ui.Click(Ui.Field<Button>(v, "button9")), path));
+                Assert.Equal(new[] { "Save Data Logger to PC", "Data Saved" }, Ui.Jawab(() => Ui.Click(Ui.Field<Button>(v, "button9")), path));
                 Assert.Equal(log, File.ReadAllLines(path));
 
                 DisplayDataLogger v2 = form.buka_data_logger(File.ReadAllLines(path), path);
@@ -437,7 +437,7 @@ namespace Tortabex.Tests
                 Assert.Equal(dibaca, form.GetList());
                 Assert.Equal(dibaca.Count / 100, Ui.Field<TrackBar>(v2, "geser").Maximum);
                 // A viewer just opened has no changes: closing asks nothing.
-                Assert.Empty(ViewerSetup.Jawab(() => Ui.Click(Ui.Field<Button>(v2, "button8"))));
+                Assert.Empty(Ui.Jawab(() => Ui.Click(Ui.Field<Button>(v2, "button8"))));
                 Assert.True(v2.IsDisposed);
             }
         }
@@ -453,7 +453,7 @@ namespace Tortabex.Tests
                 v.pastikan_data_ecu_di_save();
                 ViewerSetup.Grid(v, "dgv_live").Rows[4].Cells[9].Value = "42";
                 string path = Path.Combine(ViewerSetup.Folder(), "ecu.txt");
-                List<string> dialog = ViewerSetup.Jawab(() => Ui.Click(Ui.Field<Button>(v, "button3")),
+                List<string> dialog = Ui.Jawab(() => Ui.Click(Ui.Field<Button>(v, "button3")),
                     DialogResult.Yes, DialogResult.OK, DialogResult.Yes, path, DialogResult.OK);
                 Assert.Equal(new[] { Teks("perubahan_data_matrix"), "Data Saved", Teks("perubahan_data_file"), "Save Data Logger to PC", "Data Saved" }, dialog);
                 Assert.True(v.IsDisposed);
@@ -464,7 +464,7 @@ namespace Tortabex.Tests
                 Ui.Click(Ui.Field<Button>(v2, "button7"));
                 v2.pastikan_data_ecu_di_save();
                 ViewerSetup.Grid(v2, "dgv_live").Rows[4].Cells[10].Value = "43";
-                dialog = ViewerSetup.Jawab(() => Ui.Click(Ui.Field<Button>(v2, "button8")), DialogResult.No, DialogResult.No);
+                dialog = Ui.Jawab(() => Ui.Click(Ui.Field<Button>(v2, "button8")), DialogResult.No, DialogResult.No);
                 Assert.Equal(new[] { Teks("perubahan_data_matrix"), Teks("perubahan_data_file") }, dialog);
                 Assert.True(v2.IsDisposed);
                 Assert.Equal("-6", Nilai(ViewerSetup.Grid(form, "dgv_fuel_file"), 4, 10));
