@@ -424,7 +424,7 @@ namespace Tortabex
 
                     // Starts inverted so the first full-throttle sample sets the bounds. Each
                     // bound keeps a 1000 rpm margin and is clamped to 0..17000. For example, a
-                    // first sample of 9000 rpm sets max_rpm to 10000.
+                    // first sample of 9000 rpm sets max_rpm to 10000 and min_rpm to 8000.
                     min_rpm = 16000;
                     max_rpm = 0;
 
@@ -478,7 +478,7 @@ namespace Tortabex
                                     max_rpm = 17000;
                                 }
                             }
-                            else if (angka_rpm < min_rpm + 1000)
+                            if (angka_rpm < min_rpm + 1000)
                             {
                                 min_rpm = (int)angka_rpm - 1000;
                                 if (min_rpm < 0)

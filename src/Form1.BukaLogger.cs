@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using Tortabex.Protocol;
 
 namespace Tortabex
 {
@@ -29,28 +32,30 @@ namespace Tortabex
         /// <summary>
         /// Opens the viewer on log lines of the form SAVE_ECU writes (fields 0-5 separated by ;),
         /// taking fields 6-9 from the map set chosen in the data-logger section. Returns null when
-        /// that set holds no map yet (the ECU's not read, or no file opened).
+        /// that set holds no map yet (the ECU's not read, or no file opened) or no line is left.
         /// </summary>
         public DisplayDataLogger buka_data_logger(IEnumerable<string> baris, string nama_file)
         {
-            int set = pilih_map_logger.SelectedIndex;
-            if (set == 0 ? !sudah_get_map_emap : nama_map_file[set] == null)
+            if (!ada_map_logger())
             {
-                MessageBox.Show(set == 0 ? res_man.GetString("get_map_dulu", cul) : "Open map file " + set + " first.");
                 return null;
             }
+            int set = pilih_map_logger.SelectedIndex;
             DataGridView[] map = tabel_map(set);
             data_logger = new List<string>();
             foreach (string line in baris)
             {
                 string[] field = line.Split(';');
                 int tps, rpm;
-                if (field.Length < 6 || !int.TryParse(field[0], out tps) || !int.TryParse(field[1], out rpm))
+                double angka;
+                // Left out: a line whose six fields are not numbers, or whose TPS row or RPM
+                // column lies outside the map.
+                if (field.Length < 6 || !int.TryParse(field[0], out tps) || !int.TryParse(field[1], out rpm)
+                    || tps < 0 || tps >= CalnotixDataStructure.TPS_POINTS || rpm < 0 || rpm >= CalnotixDataStructure.FUEL_POINTS
+                    || field.Skip(2).Take(4).Any(f => !double.TryParse(f.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out angka)))
                 {
                     continue;
                 }
-                tps = Math.Min(Math.Max(tps, 0), 20);
-                rpm = Math.Min(Math.Max(rpm, 0), 60);
                 for (int i = 0; i < 6; i++)
                 {
                     data_logger.Add(field[i].Trim());
@@ -59,6 +64,11 @@ namespace Tortabex
                 data_logger.Add(Convert.ToString(map[0].Rows[tps].Cells[rpm].Value));
                 data_logger.Add(Convert.ToString(map[2].Rows[tps].Cells[rpm].Value));
                 data_logger.Add(Convert.ToString(map[3].Rows[tps].Cells[rpm / 2].Value));
+            }
+            if (data_logger.Count == 0)
+            {
+                MessageBox.Show("The log holds no line to show.");
+                return null;
             }
 
             DisplayDataLogger logger = new DisplayDataLogger(this);
@@ -71,6 +81,21 @@ namespace Tortabex
             logger.NamaFile(nama_file);
             logger.Show();
             return logger;
+        }
+
+        /// <summary>
+        /// Whether the map set chosen in the data-logger section holds a map (the ECU read, or the
+        /// file opened); says so when it does not.
+        /// </summary>
+        private bool ada_map_logger()
+        {
+            int set = pilih_map_logger.SelectedIndex;
+            if (set == 0 ? !sudah_get_map_emap : nama_map_file[set] == null)
+            {
+                MessageBox.Show(set == 0 ? res_man.GetString("get_map_dulu", cul) : "Open map file " + set + " first.");
+                return false;
+            }
+            return true;
         }
 
         /// <summary>

@@ -45,11 +45,11 @@ namespace Tortabex
             tombol_sambung_ecu = tombol("tombol_sambung_ecu", "Connect", tombol_sambung_ecu_Click);
             tombol_get_map = tombol("tombol_get_map", "Get Map", tombol_get_map_Click);
             tombol_pattern = tombol("tombol_pattern", "Pattern", tombol_pattern_Click);
-            progress_ecu = new ProgressBar { Name = "progress_ecu", Size = new Size(48, 12), Margin = new Padding(1, 8, 1, 1) };
-            status_ecu = new Label { Name = "status_ecu", AutoSize = false, Size = new Size(146, 28), Margin = new Padding(1, 0, 0, 0), Font = new Font(Font.FontFamily, 7F) };
+            progress_ecu = new ProgressBar { Name = "progress_ecu", Size = new Size(196, 5), Margin = new Padding(1) };
+            status_ecu = new Label { Name = "status_ecu", AutoSize = false, Size = new Size(198, 28), Margin = new Padding(1, 0, 0, 0), Font = new Font(Font.FontFamily, 7F) };
 
             Control[] baris = { baris_ecu(24, pilih_koneksi_ecu, alamat_ecu, port_ecu),
-                baris_ecu(25, tombol_sambung_ecu, tombol_get_map, tombol_pattern), baris_ecu(29, progress_ecu, status_ecu) };
+                baris_ecu(25, tombol_sambung_ecu, tombol_get_map, tombol_pattern), baris_ecu(7, progress_ecu), baris_ecu(28, status_ecu) };
             for (int i = 0; i < baris.Length; i++)
             {
                 panel_ecu.Controls.Add(baris[i]);
@@ -182,6 +182,8 @@ namespace Tortabex
             }
             else
             {
+                // The old link is closed here: Close would leave it to a thread that finds the new one.
+                link_ecu.serialPort.Close();
                 link_ecu.Close();
                 link_ecu.serialPort = com;
                 link_ecu.SerialPortData.PortName = com.PortName;
@@ -308,6 +310,10 @@ namespace Tortabex
             if (!ecu_tersambung())
             {
                 MessageBox.Show(pesan_ecu);
+                return;
+            }
+            if (!ada_map_logger())
+            {
                 return;
             }
             atur_tombol_ecu(false);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -41,7 +42,13 @@ namespace Tortabex
 
         public void baca_map_file(int set, string nama)
         {
-            isi_map(set, new CalnotixDataStructure().GetMapStructure(File.ReadAllBytes(nama)));
+            byte[] isi = File.ReadAllBytes(nama);
+            if (isi.Length != Marshal.SizeOf(typeof(CalnotixDataStructure.coreJ6_t)))
+            {
+                MessageBox.Show(Path.GetFileName(nama) + " is not a map file.");
+                return;
+            }
+            isi_map(set, new CalnotixDataStructure().GetMapStructure(isi));
             nama_map_file[set] = nama;
             perlu_save &= ~(1 << set);
         }
@@ -83,9 +90,9 @@ namespace Tortabex
                 MessageBox.Show("Open map file " + set + " first.");
                 return;
             }
-            if (link_ecu == null)
+            if (!ecu_tersambung())
             {
-                MessageBox.Show("Connect to the ECU first.");
+                MessageBox.Show(pesan_ecu);
                 return;
             }
             CommandList.WriteCommand[] kode = { CommandList.WriteCommand.SAVE_FUEL_COR1, CommandList.WriteCommand.SAVE_FUEL_BASE,

@@ -7,6 +7,9 @@ namespace Tortabex
 {
     public partial class Form1
     {
+        // The map block each set was last filled from (0 ECU, 1 map file 1, 2 map file 2).
+        private CalnotixDataStructure.coreJ6_t[] blok_map = new CalnotixDataStructure.coreJ6_t[3];
+
         /// <summary>
         /// The four grids of a map set (0 ECU, 1 map file 1, 2 map file 2), in the order base map,
         /// fuel correction, injector timing, ignition.
@@ -33,6 +36,7 @@ namespace Tortabex
         public unsafe void isi_map(int set, in CalnotixDataStructure.coreJ6_t map)
         {
             DataGridView[] dgv = tabel_map(set);
+            blok_map[set] = map;
             for (int row = 0; row < CalnotixDataStructure.TPS_POINTS; row++)
             {
                 for (int col = 0; col < CalnotixDataStructure.FUEL_POINTS; col++)
@@ -51,13 +55,14 @@ namespace Tortabex
         }
 
         /// <summary>
-        /// The reverse of isi_map: the map block as a set's grids hold it. Each ignition value
-        /// stands for its RPM column and the one after it.
+        /// The reverse of isi_map: the block the set was filled from, with what its grids hold
+        /// written over it. What the grids do not show (the ignition map's odd RPM columns) keeps
+        /// the block's values.
         /// </summary>
         public unsafe CalnotixDataStructure.coreJ6_t ambil_map(int set)
         {
             DataGridView[] dgv = tabel_map(set);
-            CalnotixDataStructure.coreJ6_t map = new CalnotixDataStructure.coreJ6_t();
+            CalnotixDataStructure.coreJ6_t map = blok_map[set];
             for (int row = 0; row < CalnotixDataStructure.TPS_POINTS; row++)
             {
                 for (int col = 0; col < CalnotixDataStructure.FUEL_POINTS; col++)
@@ -66,7 +71,10 @@ namespace Tortabex
                     map.FuelBase[i] = (short)Math.Round(nilai_sel(dgv[0], row, col) * 100);
                     map.FuelCor1[i] = (byte)(sbyte)nilai_sel(dgv[1], row, col);
                     map.InjTmg[i] = (ushort)nilai_sel(dgv[2], row, col);
-                    map.IgnTmg[i] = (ushort)Math.Round(nilai_sel(dgv[3], row, col / 2) * 2);
+                    if (col % 2 == 0)
+                    {
+                        map.IgnTmg[i] = (ushort)Math.Round(nilai_sel(dgv[3], row, col / 2) * 2);
+                    }
                 }
             }
             return map;

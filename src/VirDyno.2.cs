@@ -74,10 +74,10 @@ namespace Tortabex
             // therefore reads as 1 / 10^1 = 0.1, giving steps of 0.1 that match DecimalPlaces = 1.
             NumericAfr.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
             NumericAfr.DecimalPlaces = 1;
-            // TextChanged also fires while the user is still typing, before Value has been
-            // validated. Any exception from moving the AFR annotation is swallowed, so a
-            // half-typed entry never interrupts input.
-            NumericAfr.TextChanged += new EventHandler((b, c) =>
+            // ValueChanged fires for an arrow step and for a typed value once it is entered, so
+            // a half-typed entry never interrupts input. Any exception from moving the AFR
+            // annotation is swallowed.
+            NumericAfr.ValueChanged += new EventHandler((b, c) =>
             {
                 try
                 {

@@ -35,7 +35,7 @@ namespace Tortabex
             client = new TcpClient();
             if (!client.ConnectAsync(host, port).Wait(5000))
             {
-                client.Close();
+                Close();
                 throw new TimeoutException(PortName);
             }
             TcpClient aktif = client;
@@ -75,6 +75,7 @@ namespace Tortabex
             if (client != null)
             {
                 client.Close();
+                client = null;
             }
         }
     }

@@ -349,10 +349,20 @@ namespace Tortabex.Tests
                 Assert.Equal((asli[9] + asli[10] + asli[11]) / 3, Titik(afr, 0)[10].Y, 6);
                 Assert.Equal((asli[0] + asli[1]) / 2, Titik(afr, 0)[0].Y, 6);
 
-                d.F<NumericUpDown>("NumericAfr").Value = 12.5m;
+                // The set point typed key by key and entered, then an arrow step.
+                NumericUpDown numeric = d.F<NumericUpDown>("NumericAfr");
+                TextBox ketik = numeric.Controls.OfType<TextBox>().Single();
+                ketik.Text = "";
+                foreach (char c in "12.5")
+                {
+                    ketik.Text += c;
+                }
+                Ui.Kirim(ketik, "OnKeyPress", new KeyPressEventArgs('\r'));
                 LineAnnotation setPoint = afr.Model.Annotations.OfType<LineAnnotation>().Single(a => (string)a.Tag == "AFRTag");
                 Assert.Equal(12.5, setPoint.Y);
                 Assert.Equal("AFR 12.5", setPoint.Text);
+                numeric.UpButton();
+                Assert.Equal("AFR 12.6", setPoint.Text);
             }
         }
 

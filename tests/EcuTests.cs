@@ -53,6 +53,17 @@ namespace Tortabex.Tests
             }
         }
 
+        [Fact]
+        public void ConnectingAgainClosesTheOldLinkFirst()
+        {
+            LinkPalsu lama = new LinkPalsu();
+            using (Form1 form = BukaTersambung(lama))
+            {
+                Ui.Call(form, "sambung_ecu", new LinkPalsu());
+                Assert.False(lama.IsOpen);
+            }
+        }
+
         [Theory]
         [InlineData("9603")]
         [InlineData(null)]
@@ -97,6 +108,18 @@ namespace Tortabex.Tests
             LinkPalsu link = new LinkPalsu { Jawab = p => p == "166F\r\n" ? "1;2;14.7;80.0;13.5;500\r\n3;4;13.2;81.0;13.6;510\r\n*eE*\r\n" : null };
             CalnotixDataManagement data = new CalnotixDataManagement(HandlerTersambung(link));
             Assert.Equal(new[] { "1;2;14.7;80.0;13.5;500", "3;4;13.2;81.0;13.6;510" }, data.GetLog());
+        }
+
+        [Fact]
+        public void ReadFromEcuRefusesAnEmptyMapSetBeforeTheDownload()
+        {
+            LinkPalsu link = new LinkPalsu();
+            using (Form1 form = BukaTersambung(link))
+            {
+                Ui.Field<ComboBox>(form, "pilih_map_logger").SelectedIndex = 1;
+                Assert.Equal(new[] { "Open map file 1 first." }, Ui.Jawab(() => Ui.Click(Ui.Field<Button>(form, "tombol_baca_log_ecu"))));
+                Assert.DoesNotContain("166F\r\n", link.Tertulis);
+            }
         }
     }
 

@@ -44,11 +44,17 @@ namespace Tortabex.Tests
                 Assert.Equal(31, ign.Columns.Count);
                 Assert.Equal("7.0", ign.Rows[7].Cells[30].Value);
                 Assert.Null(Ui.Field<DataGridView>(form, "dgv_fuel_file").Rows[3].Cells[5].Value);
+
+                // A file that is not a map block is refused and the grids keep what they had.
+                string teks = Path.GetTempFileName();
+                File.WriteAllText(teks, "this is not a map file!\n");
+                Assert.Single(Ui.Jawab(() => form.baca_map_file(2, teks)));
+                Assert.Equal("3.05", Ui.Field<DataGridView>(form, "dgv_base_map_file_1").Rows[3].Cells[5].Value);
             }
         }
 
         [Fact]
-        public void AnEditedMapIsSavedOnLeavingAndReopens()
+        public unsafe void AnEditedMapIsSavedOnLeavingAndReopens()
         {
             string path = TulisMapFile();
             using (Form1 form = new Form1())
@@ -71,6 +77,9 @@ namespace Tortabex.Tests
                 form.baca_map_file(1, path);
                 Assert.Equal("42", Ui.Field<DataGridView>(form, "dgv_fuel_file").Rows[4].Cells[9].Value);
                 Assert.Equal("4.09", Ui.Field<DataGridView>(form, "dgv_base_map_file").Rows[4].Cells[9].Value);
+                // The ignition map's odd RPM columns, which no grid shows, keep the file's values.
+                CalnotixDataStructure.coreJ6_t map = new CalnotixDataStructure().GetMapStructure(File.ReadAllBytes(path));
+                Assert.Equal(2 * 4 + 1, map.IgnTmg[4 * 61 + 9]);
             }
         }
     }

@@ -33,6 +33,14 @@ namespace Tortabex.Tests
                 Assert.StartsWith("2601;1;" + slots.Items[1] + ";0;0;1;2;", baris[0]);
                 Assert.StartsWith("2601;3;" + slots.Items[3] + ";20;2000;2001;", baris[41]);
                 Assert.Equal(64 + 1, baris[41].Split(';').Length);
+
+                // Over a link that is no longer open the send is refused.
+                link.Close();
+                Ui.Click(Ui.Field<Button>(form, "kirim_map_remote"));
+                remote = Ui.Field<Send_Map_Remote>(form, "send_map_remote");
+                Ui.Field<CheckedListBox>(remote, "checkedListBox2").SetItemChecked(1, true);
+                Assert.Equal(new[] { "Connect to the ECU first" }, Ui.Jawab(() => Ui.Field<Button>(remote, "send_map").PerformClick()));
+                Assert.Equal(42, link.Tertulis.Count(t => t.StartsWith("2601;")));
             }
         }
 

@@ -34,7 +34,8 @@ namespace Tortabex.Tests
         public void PlayingALogToTheEndColoursEachVisitedCellByItsAfr()
         {
             string[] log = ViewerSetup.Log();
-            using (ViewerSetup.Program p = new ViewerSetup.Program(log))
+            // Lines outside the map or not numbers are left out.
+            using (ViewerSetup.Program p = new ViewerSetup.Program(new[] { "25;70;13.0;80;13.2;500", "3;5;abc;80;13.2;500" }.Concat(log).ToArray()))
             {
                 DisplayDataLogger v = p.Viewer;
                 Ui.Click(Ui.Field<Button>(v, "button7"));
@@ -83,6 +84,9 @@ namespace Tortabex.Tests
                 Assert.Equal(6, bat.Level);
                 Assert.Equal(Color.Red, bat.Led3ColorOn);
                 Assert.Equal(3, Ui.Field<KA.Audio.VuMeter>(v, "meter_afr").Level);
+
+                // A log with no line left to show is refused.
+                Assert.Equal(new[] { "The log holds no line to show." }, Ui.Jawab(() => Assert.Null(p.Form.buka_data_logger(new[] { "3;5;abc;80;13.2;500" }, "run2.txt"))));
             }
         }
 
@@ -474,7 +478,13 @@ namespace Tortabex.Tests
         [Fact]
         public void TheTpsFilterShowsOnlyFullThrottleAndTurnsOff()
         {
-            using (ViewerSetup.Program p = new ViewerSetup.Program())
+            // The full-throttle run rises a column each sample, 1250 to 16000 rpm.
+            string[] log = ViewerSetup.Log();
+            for (int i = 100; i < 160; i++)
+            {
+                log[i] = "20;" + (i - 99) + ";13.0;80;13.0;400";
+            }
+            using (ViewerSetup.Program p = new ViewerSetup.Program(log))
             {
                 DisplayDataLogger v = p.Viewer;
                 ToolStripMenuItem filter = Ui.Field<ToolStripMenuItem>(v, "tps_filter");
@@ -485,7 +495,7 @@ namespace Tortabex.Tests
                 Assert.Equal(300, tps.Points.Count);
                 Assert.Equal(Enumerable.Range(100, 60), tps.Points.Select((p, i) => double.IsNaN(p.Y) ? -1 : i).Where(i => i >= 0));
                 Assert.All(tps.Points.Where(p => !double.IsNaN(p.Y)), p => Assert.Equal(100, p.Y));
-                Assert.Equal(2000, rpm.Model.DefaultYAxis.ActualMinimum);
+                Assert.Equal(250, rpm.Model.DefaultYAxis.ActualMinimum);
                 Assert.Equal(16000, rpm.Model.DefaultYAxis.ActualMaximum);
 
                 ViewerSetup.Klik(filter);
