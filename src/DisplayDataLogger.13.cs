@@ -28,6 +28,10 @@ namespace Tortabex
             };
         }
 
+        // How far above the pointer the editors' charts show a point's tool tip. Mono's tip is
+        // taller than 15 px: there it would cover the pointer and take the press of a drag.
+        private readonly int jarak_tip = Type.GetType("Mono.Runtime") != null ? 30 : 15;
+
         private void btn_CellClick_fuel2_file(object sender, DataGridViewCellEventArgs e)
         {
             // Column index -1 is the row header, so clicks on data cells, and on the corner cell

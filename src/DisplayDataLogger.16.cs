@@ -264,7 +264,7 @@ namespace Tortabex
                     {
                         // Show a tooltip with the point's coordinates
                         tooltip1_fuel2_file.Show("X=" + dataPoint.XValue.ToString() +
-                            ", Y=" + dataPoint.YValues[0].ToString(), chart1_fuel2_file, e.X, e.Y - 15);
+                            ", Y=" + dataPoint.YValues[0].ToString(), chart1_fuel2_file, e.X, e.Y - jarak_tip);
                     }
                 }
                 else

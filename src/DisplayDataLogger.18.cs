@@ -485,7 +485,7 @@ namespace Tortabex
                     {
                         // The tooltip appears only within 10 px of the point and never while
                         // dragging.
-                        tooltip1_bm1_file.Show("X=" + point.XValue + ", Y=" + point.YValues[0], chart1_bm1_file, e.X, e.Y - 15);
+                        tooltip1_bm1_file.Show("X=" + point.XValue + ", Y=" + point.YValues[0], chart1_bm1_file, e.X, e.Y - jarak_tip);
                     }
                 }
                 else

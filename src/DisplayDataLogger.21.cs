@@ -201,7 +201,7 @@ namespace Tortabex
                     if (Math.Abs(e.X - pointXPixel) < 10 &&
                         Math.Abs(e.Y - pointYPixel) < 10)
                     {
-                        tooltip_file1.Show("X=" + datapoint.XValue.ToString() + ", Y=" + datapoint.YValues[0].ToString(), this.chart_file1, e.X, e.Y - 15);
+                        tooltip_file1.Show("X=" + datapoint.XValue.ToString() + ", Y=" + datapoint.YValues[0].ToString(), this.chart_file1, e.X, e.Y - jarak_tip);
                     }
                 }
                 else

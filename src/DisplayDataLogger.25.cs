@@ -190,7 +190,7 @@ namespace Tortabex
                     // both axes.
                     if (Math.Abs(e.X - pixelX) < 10 && Math.Abs(e.Y - pixelY) < 10)
                     {
-                        tooltip1_map_file.Show("X=" + dp.XValue.ToString() + ", Y=" + dp.YValues[0].ToString(), chart1_map_file, e.X, e.Y - 15);
+                        tooltip1_map_file.Show("X=" + dp.XValue.ToString() + ", Y=" + dp.YValues[0].ToString(), chart1_map_file, e.X, e.Y - jarak_tip);
                     }
                 }
                 else

@@ -212,7 +212,7 @@ namespace Tortabex
                     // The tooltip shows only within 10 pixels of the point on both axes.
                     if (Math.Abs(e.X - pointX) < 10 && Math.Abs(e.Y - pointY) < 10)
                     {
-                        tooltip1_file1.Show("X=" + pnt.XValue + ", Y=" + pnt.YValues[0], chart1_file1, e.X, e.Y - 15);
+                        tooltip1_file1.Show("X=" + pnt.XValue + ", Y=" + pnt.YValues[0], chart1_file1, e.X, e.Y - jarak_tip);
                     }
                 }
                 else

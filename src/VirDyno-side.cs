@@ -593,6 +593,14 @@ namespace Tortabex
             dgv_live.CellEndEdit += new DataGridViewCellEventHandler(dgv_live_CellEndEdit);
             dgv_live.CellValueChanged += new DataGridViewCellEventHandler(dgv_live_CellValueChanged);
             dgv_live.CellFormatting += new DataGridViewCellFormattingEventHandler(dgv_live_CellFormatting);
+            // Mono's grid begins an edit on a letter key pressed with Ctrl (Windows does not), and
+            // the editor then takes Ctrl+Up, Ctrl+Down and Ctrl+C: there such a key begins none.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                bool ctrl = false;
+                dgv_live.PreviewKeyDown += (s, e) => ctrl = e.Control;
+                dgv_live.CellBeginEdit += (s, e) => e.Cancel |= ctrl;
+            }
             #endregion
 
             addScrollListener_dgv_live_H(dgv_live);

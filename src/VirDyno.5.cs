@@ -929,6 +929,14 @@ namespace Tortabex
                 // is read from FirstDisplayedScrollingRowIndex.)
                 dgv1.FirstDisplayedScrollingRowIndex = dgv.FirstDisplayedScrollingRowIndex;
                 dgv1.HorizontalScrollingOffset = dgv.HorizontalScrollingOffset;
+                // Mono only stores that offset: its grid scrolls when its scroll bar raises Scroll.
+                // (The bar's Maximum is laid out when the grid is drawn, 100 until then.)
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    ScrollBar bar = (ScrollBar)typeof(DataGridView).GetProperty("HorizontalScrollBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dgv1, null);
+                    bar.Value = Math.Min(dgv.HorizontalScrollingOffset, bar.Maximum);
+                    typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value) });
+                }
             }
         }
 

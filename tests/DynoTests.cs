@@ -398,6 +398,26 @@ namespace Tortabex.Tests
                 Klik(fuel, 5);
                 Klik(fuel, 9);
                 Assert.Equal(new[] { 9 }, bm.SelectedCells.Cast<DataGridViewCell>().Select(c => c.ColumnIndex));
+                // The grids drawn, the fuel row scrolled to 4000 rpm and clicked there: the base-map
+                // row shows the same columns.
+                fuel.Refresh();
+                bm.Refresh();
+                ScrollBar geser = (ScrollBar)typeof(DataGridView).GetProperty("HorizontalScrollBar", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(fuel, null);
+                geser.Value = 12 * fuel.Columns[0].Width;
+                Ui.Kirim(geser, "OnScroll", new ScrollEventArgs(ScrollEventType.EndScroll, geser.Value));
+                Klik(fuel, 14);
+                Assert.Equal(new[] { 12, 12 }, new[] { fuel, bm }.Select(g => g.HitTest(g.RowHeadersWidth + 2, g.ColumnHeadersHeight + 2).ColumnIndex));
+
+                // Ctrl+C, as Mono hands a key to the grid, copies without opening the cell's editor
+                // (which would take the next keys), and Ctrl+Up then steps the cell.
+                foreach (Keys tombol in new[] { Keys.Control | Keys.C, Keys.Control | Keys.Up })
+                {
+                    Message m = Message.Create(fuel.Handle, 0x100, (IntPtr)tombol, IntPtr.Zero);
+                    fuel.PreProcessControlMessage(ref m);
+                    Ui.Call(fuel, "WndProc", m);
+                }
+                Assert.False(fuel.IsCurrentCellInEditMode);
+                Assert.Equal("7", fuel.Rows[0].Cells[14].Value);
 
                 // A cell through the context menu, refusing a value past 100.
                 ViewerSetup.Pilih(fuel, 0, 5, 0, 6);

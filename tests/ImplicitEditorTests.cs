@@ -113,13 +113,17 @@ namespace Tortabex.Tests
         }
 
         // Drags point i of the series shown to the pixel of the value; returns the point's value.
-        private static double Geser(Chart chart, int series, int i, double value)
+        // The pointer rests on the point first: the tool tip it shows must leave the pointer free.
+        private static double Geser(Chart chart, int series, int i, double value, ToolTip tip = null)
         {
             ChartArea area = chart.ChartAreas[0];
             DataPoint point = chart.Series[series].Points[i];
             int x = (int)Math.Round(area.AxisX.ValueToPixelPosition(point.XValue));
             int y = (int)Math.Round(area.AxisY.ValueToPixelPosition(point.YValues[0]));
             int y2 = (int)Math.Round(area.AxisY.ValueToPixelPosition(value));
+            Ui.Kirim(chart, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
+            Control jendela = tip == null ? null : Ui.Field<Control>(tip, "tooltip_window");
+            Assert.True(tip == null || jendela.Visible && !jendela.Bounds.Contains(chart.PointToScreen(new Point(x, y))));
             Ui.Kirim(chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
             Ui.Kirim(chart, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x, y2, 0));
             Ui.Kirim(chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y2, 0));
@@ -139,7 +143,7 @@ namespace Tortabex.Tests
                 Assert.Equal("-1", imp.Rows[8].Cells[0].Value);
 
                 Assert.Equal(0, Ketik(imp, 8, "25"));
-                double geser = Geser(v.Chart("chart1_fuel2_file"), 7, 10, 40);
+                double geser = Geser(v.Chart("chart1_fuel2_file"), 7, 10, 40, Ui.Field<ToolTip>(v.Logger, "tooltip1_fuel2_file"));
                 Assert.Equal(Convert.ToString(geser), imp.Rows[10].Cells[0].Value);
                 v.Click("menu_besar_implisit_fuel2_file", "SAVE");
 
@@ -211,7 +215,7 @@ namespace Tortabex.Tests
                 Assert.Equal("7.0", imp.Rows[3].Cells[0].Value);
 
                 Assert.Equal(0, Ketik(imp, 3, "12.5"));
-                double geser = Geser(v.Chart("chart_file1"), 7, 5, 20);
+                double geser = Geser(v.Chart("chart_file1"), 7, 5, 20, Ui.Field<ToolTip>(v.Logger, "tooltip_file1"));
                 Assert.Equal(0, geser % 0.5);
                 v.Click("menu_besar_implisit_ignition_file1", "SAVE");
 
@@ -271,7 +275,7 @@ namespace Tortabex.Tests
                 Assert.Equal("8", imp.Rows[8].Cells[0].Value);
 
                 Assert.Equal(0, Ketik(imp, 8, "300"));
-                double geser = Geser(v.Chart("chart1_file1"), 7, 10, 450);
+                double geser = Geser(v.Chart("chart1_file1"), 7, 10, 450, Ui.Field<ToolTip>(v.Logger, "tooltip1_file1"));
                 v.Click("menu_besar_implisit_injector_file1", "SAVE");
 
                 Assert.Equal(1, v.Shown());

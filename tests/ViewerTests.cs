@@ -327,6 +327,16 @@ namespace Tortabex.Tests
                 Menu(v, "contextMenuStrip1", "Kurang 1");
                 Assert.Equal("99", Nilai(live, 5, 0));
                 Assert.Equal("96", Nilai(live, 5, 4));
+                // Ctrl+Down pressed twice steps the same cells twice.
+                live.CurrentCell = live.Rows[5].Cells[0];
+                ViewerSetup.Pilih(live, 5, 0, 5, 4);
+                for (int i = 0; i < 2; i++)
+                {
+                    Ui.Kirim(live, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Down));
+                    Ui.DoEvents();
+                }
+                Assert.Equal("97", Nilai(live, 5, 0));
+                Assert.Equal("94", Nilai(live, 5, 4));
 
                 // Copy two cells, paste them from the upper-left selected cell.
                 ViewerSetup.Pilih(live, 6, 0, 6, 1);
