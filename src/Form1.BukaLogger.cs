@@ -47,12 +47,11 @@ namespace Tortabex
             {
                 string[] field = line.Split(';');
                 int tps, rpm;
-                double angka;
                 // Left out: a line whose six fields are not numbers, or whose TPS row or RPM
                 // column lies outside the map.
                 if (field.Length < 6 || !int.TryParse(field[0], out tps) || !int.TryParse(field[1], out rpm)
                     || tps < 0 || tps >= CalnotixDataStructure.TPS_POINTS || rpm < 0 || rpm >= CalnotixDataStructure.FUEL_POINTS
-                    || field.Skip(2).Take(4).Any(f => !double.TryParse(f.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out angka)))
+                    || field.Skip(2).Take(4).Any(f => !double.TryParse(f.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out _)))
                 {
                     continue;
                 }
