@@ -28,9 +28,46 @@ namespace Tortabex
             };
         }
 
-        // How far above the pointer the editors' charts show a point's tool tip. Mono's tip is
-        // taller than 15 px: there it would cover the pointer and take the press of a drag.
-        private readonly int jarak_tip = Type.GetType("Mono.Runtime") != null ? 30 : 15;
+        // How far above the pointer the editors' and the dyno's charts show a point's tool tip.
+        // Mono's tip is taller than 15 px: there it would cover the pointer and take the press of
+        // a drag.
+        internal readonly int jarak_tip = Type.GetType("Mono.Runtime") != null ? 30 : 15;
+
+        /// <summary>
+        /// Mono's DataGridView moves the current cell on Ctrl+Up and Ctrl+Down even when the key
+        /// is handled, and begins an edit on a letter key pressed with Ctrl, whose editor then
+        /// takes the keys that follow (Windows does neither). There the grid's current cell and
+        /// selection are put back once Ctrl+Up or Ctrl+Down is done, and a Ctrl key begins no edit
+        /// (the mouse begins one as before).
+        /// </summary>
+        internal void tombol_ctrl_mono(DataGridView dgv)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                return;
+            }
+            bool ctrl = false;
+            dgv.PreviewKeyDown += (s, e) => ctrl = e.Control;
+            dgv.MouseDown += (s, e) => ctrl = false;
+            dgv.CellBeginEdit += (s, e) => e.Cancel |= ctrl;
+            dgv.KeyDown += delegate (object sender, KeyEventArgs e)
+            {
+                if (e.Modifiers == Keys.Control && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down))
+                {
+                    DataGridViewCell sekarang = dgv.CurrentCell;
+                    DataGridViewCell[] seleksi = new DataGridViewCell[dgv.SelectedCells.Count];
+                    dgv.SelectedCells.CopyTo(seleksi, 0);
+                    dgv.BeginInvoke((MethodInvoker)delegate
+                    {
+                        dgv.CurrentCell = sekarang;
+                        foreach (DataGridViewCell cell in seleksi)
+                        {
+                            cell.Selected = true;
+                        }
+                    });
+                }
+            };
+        }
 
         private void btn_CellClick_fuel2_file(object sender, DataGridViewCellEventArgs e)
         {

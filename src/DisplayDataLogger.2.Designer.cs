@@ -119,23 +119,6 @@ namespace Tortabex
 
         private void dgv_live_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // Mono's grid moves the current cell on Ctrl+Up and Ctrl+Down even when the key is
-            // handled: there the current cell and the selection are put back once it is done.
-            if (e.Modifiers == Keys.Control && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && Type.GetType("Mono.Runtime") != null)
-            {
-                DataGridViewCell sekarang = dgv_live.CurrentCell;
-                DataGridViewCell[] seleksi = new DataGridViewCell[dgv_live.SelectedCells.Count];
-                dgv_live.SelectedCells.CopyTo(seleksi, 0);
-                BeginInvoke((MethodInvoker)delegate
-                {
-                    dgv_live.CurrentCell = sekarang;
-                    foreach (DataGridViewCell cell in seleksi)
-                    {
-                        cell.Selected = true;
-                    }
-                });
-            }
-
             if (e.Modifiers == Keys.Control && e.KeyCode == Keys.Up)
             {
                 bool batas_logic = false;

@@ -1651,6 +1651,11 @@ namespace Tortabex
                 klik_header_mono(dgv_live_afr, dgv_live_afr_CellClick);
                 klik_header_mono(dgv_live_map, dgv_live_map_CellClick);
             }
+            // The tables whose Ctrl keys step, copy and paste cells (see tombol_ctrl_mono).
+            foreach (DataGridView dgv in new[] { dgv_live, dgv_live_ig, imp_fuel2_file, imp_bm1_file, imp_ign_file1, imp_inj_file1, imp_map_file })
+            {
+                tombol_ctrl_mono(dgv);
+            }
 
             // The editors' curve checkboxes are coloured with packed RGB numbers, whose alpha is 0:
             // Windows draws such text opaque, Mono not at all, so those colours are made opaque.

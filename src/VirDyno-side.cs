@@ -374,7 +374,7 @@ namespace Tortabex
 
                         if (Math.Abs(e.X - pointX) < 10 && Math.Abs(e.Y - pointY) < 10 && isDraggingPoint1_fuel2_file == false)
                         {
-                            tooltip1_fuel2_file.Show("X=" + dp.XValue + ", Y=" + dp.YValues[0], this.chart1_fuel2_file, e.X, e.Y - 15);
+                            tooltip1_fuel2_file.Show("X=" + dp.XValue + ", Y=" + dp.YValues[0], this.chart1_fuel2_file, e.X, e.Y - display_data_logger.jarak_tip);
                         }
                     }
 
@@ -457,7 +457,7 @@ namespace Tortabex
 
                         if (Math.Abs(e.X - pointX) < 10 && Math.Abs(e.Y - pointY) < 10 && isDraggingPoint1_bm1_file == false)
                         {
-                            tooltip1_bm1_file.Show("X=" + dp.XValue + ", Y=" + dp.YValues[0], this.chart1_bm1_file, e.X, e.Y - 15);
+                            tooltip1_bm1_file.Show("X=" + dp.XValue + ", Y=" + dp.YValues[0], this.chart1_bm1_file, e.X, e.Y - display_data_logger.jarak_tip);
                         }
                     }
                 }
@@ -593,14 +593,7 @@ namespace Tortabex
             dgv_live.CellEndEdit += new DataGridViewCellEventHandler(dgv_live_CellEndEdit);
             dgv_live.CellValueChanged += new DataGridViewCellEventHandler(dgv_live_CellValueChanged);
             dgv_live.CellFormatting += new DataGridViewCellFormattingEventHandler(dgv_live_CellFormatting);
-            // Mono's grid begins an edit on a letter key pressed with Ctrl (Windows does not), and
-            // the editor then takes Ctrl+Up, Ctrl+Down and Ctrl+C: there such a key begins none.
-            if (Type.GetType("Mono.Runtime") != null)
-            {
-                bool ctrl = false;
-                dgv_live.PreviewKeyDown += (s, e) => ctrl = e.Control;
-                dgv_live.CellBeginEdit += (s, e) => e.Cancel |= ctrl;
-            }
+            display_data_logger.tombol_ctrl_mono(dgv_live);
             #endregion
 
             addScrollListener_dgv_live_H(dgv_live);

@@ -410,12 +410,7 @@ namespace Tortabex.Tests
 
                 // Ctrl+C, as Mono hands a key to the grid, copies without opening the cell's editor
                 // (which would take the next keys), and Ctrl+Up then steps the cell.
-                foreach (Keys tombol in new[] { Keys.Control | Keys.C, Keys.Control | Keys.Up })
-                {
-                    Message m = Message.Create(fuel.Handle, 0x100, (IntPtr)tombol, IntPtr.Zero);
-                    fuel.PreProcessControlMessage(ref m);
-                    Ui.Call(fuel, "WndProc", m);
-                }
+                Ui.Tekan(fuel, Keys.Control | Keys.C, Keys.Control | Keys.Up);
                 Assert.False(fuel.IsCurrentCellInEditMode);
                 Assert.Equal("7", fuel.Rows[0].Cells[14].Value);
 
@@ -439,15 +434,9 @@ namespace Tortabex.Tests
                 Menu(d, "Interpolation");
                 Assert.Equal("25", fuel.Rows[0].Cells[25].Value);
 
-                // A point of the fuel chart dragged to -40 (column 10, 3500 rpm).
+                // A point of the fuel chart (column 10, 3500 rpm) rested on, then dragged to -40.
                 Chart chart = d.F<Chart>("chart1_fuel2_file");
-                ChartArea area = chart.ChartAreas[0];
-                Func<double, double, MouseEventArgs> di = (rpm, nilai) => new MouseEventArgs(MouseButtons.Left, 1,
-                    (int)Math.Round(area.AxisX.ValueToPixelPosition(rpm)), (int)Math.Round(area.AxisY.ValueToPixelPosition(nilai)), 0);
-                Ui.Kirim(chart, "OnMouseDown", di(3500, 10));
-                Ui.Kirim(chart, "OnMouseMove", di(3500, -40));
-                Ui.Kirim(chart, "OnMouseUp", di(3500, -40));
-                Assert.InRange(Convert.ToInt32(fuel.Rows[0].Cells[10].Value), -41, -39);
+                ImplicitEditorTests.Geser(chart, 0, 10, -40, d.F<ToolTip>("tooltip1_fuel2_file"));
                 Assert.Equal(Convert.ToInt32(fuel.Rows[0].Cells[10].Value), chart.Series[0].Points[10].YValues[0]);
 
                 Assert.Equal(new[] { "Saved" }, Ui.Jawab(() => d.F<ToolStripButton>("SaveMap").PerformClick()));

@@ -114,7 +114,7 @@ namespace Tortabex.Tests
 
         // Drags point i of the series shown to the pixel of the value; returns the point's value.
         // The pointer rests on the point first: the tool tip it shows must leave the pointer free.
-        private static double Geser(Chart chart, int series, int i, double value, ToolTip tip = null)
+        internal static double Geser(Chart chart, int series, int i, double value, ToolTip tip = null)
         {
             ChartArea area = chart.ChartAreas[0];
             DataPoint point = chart.Series[series].Points[i];
@@ -302,6 +302,15 @@ namespace Tortabex.Tests
                 bm.CurrentCell = bm.Rows[8].Cells[0];
                 Ui.Kirim(bm, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Down));
                 Assert.Equal("7.03", bm.Rows[8].Cells[0].Value);
+
+                // Ctrl+C, then Ctrl+Up twice, as Mono hands keys to the grid: the fuel editor's
+                // 3500 rpm cell steps by 2, and no cell editor opens to take the keys.
+                KlikHeader(v.Grid("dgv_live"), 7);
+                DataGridView fuel = v.Grid("imp_fuel2_file");
+                fuel.CurrentCell = fuel.Rows[10].Cells[0];
+                Ui.Tekan(fuel, Keys.Control | Keys.C, Keys.Control | Keys.Up, Keys.Control | Keys.Up);
+                Assert.False(fuel.IsCurrentCellInEditMode);
+                Assert.Equal("-1", fuel.Rows[10].Cells[0].Value);
             }
         }
 
