@@ -35,10 +35,12 @@ namespace Tortabex
 
         /// <summary>
         /// Mono's DataGridView moves the current cell on Ctrl+Up and Ctrl+Down even when the key
-        /// is handled, and begins an edit on a letter key pressed with Ctrl, whose editor then
-        /// takes the keys that follow (Windows does neither). There the grid's current cell and
-        /// selection are put back once Ctrl+Up or Ctrl+Down is done, and a Ctrl key begins no edit
-        /// (the mouse begins one as before).
+        /// is handled, begins an edit on a letter key pressed with Ctrl, whose editor then takes
+        /// the keys that follow, and begins one on the second press of a double click, whose
+        /// editor then hides what the double click shows (Windows does none of these). There the
+        /// grid's current cell and selection are put back once Ctrl+Up or Ctrl+Down is done, and
+        /// neither a Ctrl key nor a double click begins an edit (a single click begins one as
+        /// before).
         /// </summary>
         internal void tombol_ctrl_mono(DataGridView dgv)
         {
@@ -46,10 +48,10 @@ namespace Tortabex
             {
                 return;
             }
-            bool ctrl = false;
-            dgv.PreviewKeyDown += (s, e) => ctrl = e.Control;
-            dgv.MouseDown += (s, e) => ctrl = false;
-            dgv.CellBeginEdit += (s, e) => e.Cancel |= ctrl;
+            bool tanpa_edit = false;
+            dgv.PreviewKeyDown += (s, e) => tanpa_edit = e.Control;
+            dgv.MouseDown += (s, e) => tanpa_edit = e.Clicks > 1;
+            dgv.CellBeginEdit += (s, e) => e.Cancel |= tanpa_edit;
             dgv.KeyDown += delegate (object sender, KeyEventArgs e)
             {
                 if (e.Modifiers == Keys.Control && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down))

@@ -85,6 +85,17 @@ namespace Tortabex.Tests
                 Assert.Equal(Color.Red, bat.Led3ColorOn);
                 Assert.Equal(3, Ui.Field<KA.Audio.VuMeter>(v, "meter_afr").Level);
 
+                // A double click on the last logged cell shows its AFR there and opens no editor;
+                // a click on another cell shows the fuel value again.
+                DataGridView live = ViewerSetup.Grid(v, "dgv_live");
+                int tps = int.Parse(akhir[0]), rpm = int.Parse(akhir[1]);
+                string fuel = live.Rows[tps].Cells[rpm].Value.ToString();
+                Ui.Klik(live, ViewerSetup.Di(live, tps, rpm), 2);
+                Assert.Equal(akhir[2], live.Rows[tps].Cells[rpm].Value);
+                Assert.False(live.IsCurrentCellInEditMode);
+                Ui.Klik(live, ViewerSetup.Di(live, tps, rpm - 1));
+                Assert.Equal(fuel, live.Rows[tps].Cells[rpm].Value.ToString());
+
                 // A log with no line left to show is refused.
                 Assert.Equal(new[] { "The log holds no line to show." }, Ui.Jawab(() => Assert.Null(p.Form.buka_data_logger(new[] { "3;5;abc;80;13.2;500" }, "run2.txt"))));
             }
