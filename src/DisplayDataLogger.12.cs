@@ -337,8 +337,8 @@ namespace Tortabex {
             Dictionary<Int32, Dictionary<Int32, String>> copyValues = new Dictionary<Int32, Dictionary<Int32, String>>();
 
             // Rows are split on '\n' and cells on '\t'. An empty string gives one row holding one
-            // empty value, and a trailing newline adds such a row at the end.
-            String[] lines = clipboardValue.Split('\n');
+            // empty value, and trailing line breaks are ignored.
+            String[] lines = clipboardValue.TrimEnd('\r', '\n').Split('\n');
 
             for (int i = 0; i <= lines.Length - 1; i++) {
                 copyValues[i] = new Dictionary<Int32, String>();
