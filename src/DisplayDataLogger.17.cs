@@ -2828,11 +2828,13 @@ namespace Tortabex
 
 				// Rows 0 to 60 match the 61 chart points at X = 1000 to 16000 in steps of 250:
 				// (16000 - 1000) / 250 + 1 = 61. Both grids must therefore hold at least 61 rows.
+				try
+				{
 				for (int i = 0; i < 61; i++)
 				{
 					// Both cells are parsed with the invariant culture, so they need "." as the
-					// decimal separator. A null or non-numeric cell throws here, before the
-					// handlers are attached again.
+					// decimal separator. A null or non-numeric cell throws here and stops the
+					// loop; the handlers are still attached again below.
 					double count_bm1 = Convert.ToDouble(imp_bm1_file.Rows[i].Cells[0].Value.ToString(), CultureInfo.InvariantCulture);
 					double lambda = Convert.ToDouble(imp_fuel2_file.Rows[i].Cells[0].Value.ToString(), CultureInfo.InvariantCulture);
 
@@ -2863,9 +2865,16 @@ namespace Tortabex
 				// both charts are redrawn once after the loop.
 				chart1_bm1_file.Refresh();
 				chart1_fuel2_file.Refresh();
-
+				}
+				catch (Exception ex) when (ex is FormatException || ex is NullReferenceException || ex is OverflowException)
+				{
+					MessageBox.Show("Invalid value in grid: " + ex.Message);
+				}
+				finally
+				{
                 imp_fuel2_file.CellValueChanged += imp_fuel2_file_CellValueChanged;
                 imp_bm1_file.CellValueChanged += imp_bm1_file_CellValueChanged;
+				}
 
             };
 			// Save As BM sits under Show Fuel and Evaluate.
