@@ -583,11 +583,11 @@ namespace Tortabex
                     DataGridViewSelectedCellCollection loop1 = default(DataGridViewSelectedCellCollection);
                     loop1 = imp_fuel2_file.SelectedCells;
 
-                    // SelectedCells is not ordered by row, so the first and last entries are
-                    // sorted into a low/high row range. Only rows inside that range that are
+                    // SelectedCells is not ordered by row, so the lowest and highest selected rows
+                    // give the low/high row range. Only rows inside that range that are
                     // actually selected change.
-                    int r4 = loop1[0].RowIndex;
-                    int r5 = loop1[(loop1.Count - 1)].RowIndex;
+                    int r4 = loop1.Cast<DataGridViewCell>().Min(c => c.RowIndex);
+                    int r5 = loop1.Cast<DataGridViewCell>().Max(c => c.RowIndex);
 
                     if (r4 > r5)
                     {
@@ -661,8 +661,8 @@ namespace Tortabex
                     DataGridViewSelectedCellCollection loop1 = default(DataGridViewSelectedCellCollection);
                     loop1 = imp_fuel2_file.SelectedCells;
 
-                    int r4 = loop1[0].RowIndex;
-                    int r5 = loop1[(loop1.Count - 1)].RowIndex;
+                    int r4 = loop1.Cast<DataGridViewCell>().Min(c => c.RowIndex);
+                    int r5 = loop1.Cast<DataGridViewCell>().Max(c => c.RowIndex);
 
                     if (r4 > r5)
                     {

@@ -784,12 +784,12 @@ namespace Tortabex
                 }
                 else
                 {
-                    // SelectedCells may be in selection order rather than row order, so the first
-                    // and last entries are compared to get the row bounds. The loop still checks
+                    // SelectedCells may be in selection order rather than row order, so the lowest
+                    // and highest selected rows give the row bounds. The loop still checks
                     // each row's own Selected flag.
                     DataGridViewSelectedCellCollection select = imp_bm1_file.SelectedCells;
-                    int index = select[0].RowIndex;
-                    int index2 = select[select.Count - 1].RowIndex;
+                    int index = select.Cast<DataGridViewCell>().Min(c => c.RowIndex);
+                    int index2 = select.Cast<DataGridViewCell>().Max(c => c.RowIndex);
                     if (index > index2)
                     {
                         awal = index;
@@ -853,8 +853,8 @@ namespace Tortabex
                 else
                 {
                     DataGridViewSelectedCellCollection select = imp_bm1_file.SelectedCells;
-                    int index = select[0].RowIndex;
-                    int index2 = select[select.Count - 1].RowIndex;
+                    int index = select.Cast<DataGridViewCell>().Min(c => c.RowIndex);
+                    int index2 = select.Cast<DataGridViewCell>().Max(c => c.RowIndex);
                     if (index > index2)
                     {
                         awal = index;

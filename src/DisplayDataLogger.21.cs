@@ -374,11 +374,11 @@ namespace Tortabex
                 else
                 {
                     var oArray = imp_ign_file1.SelectedCells;
-                    // SelectedCells is not ordered by row, so the first and last entries are
-                    // sorted into a low and high bound. The Selected check below skips unselected
+                    // SelectedCells is not ordered by row, so the lowest and highest selected rows
+                    // give a low and high bound. The Selected check below skips unselected
                     // rows inside that span.
-                    var awal = oArray[0].RowIndex;
-                    var akhir = oArray[oArray.Count - 1].RowIndex;
+                    var awal = oArray.Cast<DataGridViewCell>().Min(c => c.RowIndex);
+                    var akhir = oArray.Cast<DataGridViewCell>().Max(c => c.RowIndex);
                     if (awal > akhir)
                     {
                         hasil1 = awal;
@@ -442,8 +442,8 @@ namespace Tortabex
                 else
                 {
                     var oArray = imp_ign_file1.SelectedCells;
-                    var awal = oArray[0].RowIndex;
-                    var akhir = oArray[oArray.Count - 1].RowIndex;
+                    var awal = oArray.Cast<DataGridViewCell>().Min(c => c.RowIndex);
+                    var akhir = oArray.Cast<DataGridViewCell>().Max(c => c.RowIndex);
                     if (awal > akhir)
                     {
                         hasil1 = awal;

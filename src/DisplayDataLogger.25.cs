@@ -3,6 +3,7 @@ using static Tortabex.Form1;
 namespace Tortabex
 {
     using System;
+    using System.Linq;
     using System.Drawing;
     using System.Windows.Forms;
     using System.Windows.Forms.DataVisualization.Charting;
@@ -369,11 +370,11 @@ namespace Tortabex
                 }
                 else
                 {
-                    // SelectedCells is not sorted, so the first and last entries are ordered here
-                    // to get a span that runs upward.
+                    // SelectedCells is not sorted, so the lowest and highest selected rows are
+                    // taken to get a span that runs upward.
                     var selectedCells = imp_map_file.SelectedCells;
-                    var id1 = selectedCells[0].RowIndex;
-                    var id2 = selectedCells[selectedCells.Count - 1].RowIndex;
+                    var id1 = selectedCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
+                    var id2 = selectedCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
                     if (id1 > id2)
                     {
                         last = id1;
@@ -433,8 +434,8 @@ namespace Tortabex
                 else
                 {
                     var selectedCells = imp_map_file.SelectedCells;
-                    var id1 = selectedCells[0].RowIndex;
-                    var id2 = selectedCells[selectedCells.Count - 1].RowIndex;
+                    var id1 = selectedCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
+                    var id2 = selectedCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
                     if (id1 > id2)
                     {
                         last = id1;
@@ -574,8 +575,8 @@ namespace Tortabex
                     else
                     {
                         var selectedCells = imp_ign_file1.SelectedCells;
-                        var id1 = selectedCells[0].RowIndex;
-                        var id2 = selectedCells[selectedCells.Count - 1].RowIndex;
+                        var id1 = selectedCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
+                        var id2 = selectedCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
                         if (id1 > id2)
                         {
                             last = id1;
@@ -647,8 +648,8 @@ namespace Tortabex
                     else
                     {
                         var selectedCells = imp_ign_file1.SelectedCells;
-                        var id1 = selectedCells[0].RowIndex;
-                        var id2 = selectedCells[selectedCells.Count - 1].RowIndex;
+                        var id1 = selectedCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
+                        var id2 = selectedCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
                         if (id1 > id2)
                         {
                             last = id1;

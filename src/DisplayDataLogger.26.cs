@@ -61,12 +61,12 @@ namespace Tortabex
                     }
                     else
                     {
-                        // Otherwise the span runs between the rows of the first and last entries
-                        // in SelectedCells, ordered so bawah is the smaller. Each row inside is
+                        // Otherwise the span runs between the lowest and highest rows among the
+                        // SelectedCells, ordered so bawah is the smaller. Each row inside is
                         // still checked, so unselected rows in between are skipped.
                         DataGridViewSelectedCellCollection a = imp_fuel2_file.SelectedCells;
-                        int row1 = a[0].RowIndex;
-                        int row2 = a[a.Count - 1].RowIndex;
+                        int row1 = a.Cast<DataGridViewCell>().Min(c => c.RowIndex);
+                        int row2 = a.Cast<DataGridViewCell>().Max(c => c.RowIndex);
                         if (row1 > row2)
                         {
                             atas = row1;
@@ -139,8 +139,8 @@ namespace Tortabex
                     else
                     {
                         DataGridViewSelectedCellCollection a = imp_fuel2_file.SelectedCells;
-                        int row1 = a[0].RowIndex;
-                        int row2 = a[a.Count - 1].RowIndex;
+                        int row1 = a.Cast<DataGridViewCell>().Min(c => c.RowIndex);
+                        int row2 = a.Cast<DataGridViewCell>().Max(c => c.RowIndex);
                         if (row1 > row2)
                         {
                             atas = row1;

@@ -420,10 +420,10 @@ namespace Tortabex
                 else
                 {
                     DataGridViewSelectedCellCollection selCells = imp_inj_file1.SelectedCells;
-                    // SelectedCells follows the direction of the selection, so the first and last
-                    // row are compared to put the highest row in x and the lowest in y.
-                    int selFirstCellRowInd = selCells[0].RowIndex;
-                    int selLastCellRowInd = selCells[selCells.Count - 1].RowIndex;
+                    // SelectedCells follows the order of the selection, so the highest and lowest
+                    // selected rows are taken, the highest in x and the lowest in y.
+                    int selFirstCellRowInd = selCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
+                    int selLastCellRowInd = selCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
                     if (selFirstCellRowInd > selLastCellRowInd)
                     {
                         x = selFirstCellRowInd;
@@ -480,8 +480,8 @@ namespace Tortabex
                 else
                 {
                     DataGridViewSelectedCellCollection selCells = imp_inj_file1.SelectedCells;
-                    int selFirstCellRowInd = selCells[0].RowIndex;
-                    int selLastCellRowInd = selCells[selCells.Count - 1].RowIndex;
+                    int selFirstCellRowInd = selCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
+                    int selLastCellRowInd = selCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
                     if (selFirstCellRowInd > selLastCellRowInd)
                     {
                         y = selFirstCellRowInd;
