@@ -405,8 +405,9 @@ namespace Tortabex
             jumlah_maksimum_div = ((jumlah_data_logger * batas_range) / 1000);
             
             // The only gates are a window handle and a visible range that does not start exactly
-            // at 0.
-            if (_tpsPlot.IsHandleCreated && _tpsSeries.XAxis.ActualMinimum != 0)
+            // at 0, and a first visible sample that has been played: a chart panned past the
+            // last played sample keeps its range.
+            if (_tpsPlot.IsHandleCreated && _tpsSeries.XAxis.ActualMinimum != 0 && _tpsSeries.XAxis.ActualMinimum < _tpsSeries.Points.Count)
             {
                 var minimum = _tpsSeries.XAxis.ActualMinimum;
                 var maksimum = _tpsSeries.XAxis.ActualMaximum;
@@ -439,7 +440,7 @@ namespace Tortabex
                 _tpsAxisY.Zoom(min_tps, max_tps);
             }
 
-            if (_rpmPlot.IsHandleCreated && _rpmSeries.XAxis.ActualMinimum != 0)
+            if (_rpmPlot.IsHandleCreated && _rpmSeries.XAxis.ActualMinimum != 0 && _rpmSeries.XAxis.ActualMinimum < _rpmSeries.Points.Count)
             {
                 var minimum = _rpmSeries.XAxis.ActualMinimum;
                 var maksimum = _rpmSeries.XAxis.ActualMaximum;
@@ -472,7 +473,7 @@ namespace Tortabex
                 _rpmAxisY.Zoom(min_rpm, max_rpm);
             }
 
-            if (_mapPlot.IsHandleCreated && _mapSeries.XAxis.ActualMinimum != 0)
+            if (_mapPlot.IsHandleCreated && _mapSeries.XAxis.ActualMinimum != 0 && _mapSeries.XAxis.ActualMinimum < _mapSeries.Points.Count)
             {
                 var minimum = _mapSeries.XAxis.ActualMinimum;
                 var maksimum = _mapSeries.XAxis.ActualMaximum;
@@ -504,7 +505,7 @@ namespace Tortabex
                 }
                 _mapAxisY.Zoom(min_map, max_map);
             }
-            if (_eotPlot.IsHandleCreated && _eotSeries.XAxis.ActualMinimum != 0)
+            if (_eotPlot.IsHandleCreated && _eotSeries.XAxis.ActualMinimum != 0 && _eotSeries.XAxis.ActualMinimum < _eotSeries.Points.Count)
             {
                 var minimum = _eotSeries.XAxis.ActualMinimum;
                 var maksimum = _eotSeries.XAxis.ActualMaximum;
@@ -537,7 +538,7 @@ namespace Tortabex
                 _eotAxisY.Zoom(min_eot, max_eot);
             }
 
-            if (_fuelPlot.IsHandleCreated && _fuelSeries.XAxis.ActualMinimum != 0)
+            if (_fuelPlot.IsHandleCreated && _fuelSeries.XAxis.ActualMinimum != 0 && _fuelSeries.XAxis.ActualMinimum < _fuelSeries.Points.Count)
             {
                 var minimum = _fuelSeries.XAxis.ActualMinimum;
                 var maksimum = _fuelSeries.XAxis.ActualMaximum;
@@ -570,7 +571,7 @@ namespace Tortabex
                 _fuelAxisY.Zoom(min_fuel, max_fuel);
             }
 
-            if (_batPlot.IsHandleCreated && _batSeries.XAxis.ActualMinimum != 0)
+            if (_batPlot.IsHandleCreated && _batSeries.XAxis.ActualMinimum != 0 && _batSeries.XAxis.ActualMinimum < _batSeries.Points.Count)
             {
                 var minimum = _batSeries.XAxis.ActualMinimum;
                 var maksimum = _batSeries.XAxis.ActualMaximum;
@@ -603,7 +604,7 @@ namespace Tortabex
                 _batAxisY.Zoom(min_bat, max_bat);
             }
 
-            if (_igPlot.IsHandleCreated && _igSeries.XAxis.ActualMinimum != 0)
+            if (_igPlot.IsHandleCreated && _igSeries.XAxis.ActualMinimum != 0 && _igSeries.XAxis.ActualMinimum < _igSeries.Points.Count)
             {
                 var minimum = _igSeries.XAxis.ActualMinimum;
                 var maksimum = _igSeries.XAxis.ActualMaximum;
@@ -636,7 +637,7 @@ namespace Tortabex
                 _igAxisY.Zoom(min_ig, max_ig);
             }
 
-            if (_itPlot.IsHandleCreated && _itSeries.XAxis.ActualMinimum != 0)
+            if (_itPlot.IsHandleCreated && _itSeries.XAxis.ActualMinimum != 0 && _itSeries.XAxis.ActualMinimum < _itSeries.Points.Count)
             {
                 var minimum = _itSeries.XAxis.ActualMinimum;
                 var maksimum = _itSeries.XAxis.ActualMaximum;
@@ -669,7 +670,7 @@ namespace Tortabex
                 _itAxisY.Zoom(min_it, max_it);
             }
 
-            if (_bmPlot.IsHandleCreated && _bmSeries.XAxis.ActualMinimum != 0)
+            if (_bmPlot.IsHandleCreated && _bmSeries.XAxis.ActualMinimum != 0 && _bmSeries.XAxis.ActualMinimum < _bmSeries.Points.Count)
             {
                 var minimum = _bmSeries.XAxis.ActualMinimum;
                 var maksimum = _bmSeries.XAxis.ActualMaximum;
