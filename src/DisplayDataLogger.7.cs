@@ -604,15 +604,15 @@ namespace Tortabex
                     ScreenPoint sign_aaa = _tpsSeries.Transform(_tpsSeries.Points[sign_idx]);
                     int jum_min;
                     // e.HitTestResult.Index is fractional between points. A click within 10 px of
-                    // the rounded point uses that point; otherwise it uses the truncated index
-                    // plus one.
+                    // the rounded point uses that point; otherwise it still uses the rounded
+                    // point.
                     if ((sign_aaa - e.Position).Length < 10)
                     {
                         jum_min = sign_idx;
                     }
                     else
                     {
-                        int indexxx = (int)e.HitTestResult.Index + 1;
+                        int indexxx = sign_idx;
                         jum_min = indexxx;
                     }
 

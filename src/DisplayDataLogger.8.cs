@@ -616,11 +616,11 @@ namespace Tortabex
             else
             {
                 // OK, the click wasn't right on the point.
-                // Take the point after the nearest one.
-                var index2 = (int)e.HitTestResult.Index + 1;
+                // Take the nearest one anyway.
+                var index2 = index;
 
-                // If the click is 10 px or more from the nearest point, the next point after the
-                // truncated index is taken.
+                // If the click is 10 px or more from the nearest point, the nearest point is
+                // still taken.
                 indexOfPointToMoveIg = index2;
 
             }

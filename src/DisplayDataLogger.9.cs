@@ -36,7 +36,7 @@ namespace Tortabex
 
             // HitTestResult.Index is fractional when the click falls between two points, so it is
             // rounded to the nearest one. If the press is within 10 pixels of that point on screen
-            // it is taken as is; otherwise the point after the truncated index is used.
+            // it is taken as is; otherwise the nearest point is still taken.
             int newIndex = (int)Math.Round(e.HitTestResult.Index);
             var oldPoint = _fuelSeries.Transform(_fuelSeries.Points[newIndex]);
 
@@ -46,7 +46,7 @@ namespace Tortabex
             }
             else
             {
-                int indexya = (int)e.HitTestResult.Index + 1;
+                int indexya = newIndex;
                 indexOfPointToMoveFuel = indexya;
             }
 
