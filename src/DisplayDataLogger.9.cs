@@ -342,7 +342,6 @@ namespace Tortabex
                     Double minVal_col = Convert.ToDouble(dgv.Rows[colMaxValue].Cells[colIndex].Value, CultureInfo.InvariantCulture);
 
                     Double rentang_col, nilai_increment_col, counter_col;
-                    int nilai_integer_col;
 
                     rentang_col = maxVal_col - minVal_col;
                     nilai_increment_col = rentang_col / (colMinValue - colMaxValue);
@@ -353,13 +352,13 @@ namespace Tortabex
                     for (int rowIndex = colMaxValue + 1; rowIndex < colMinValue; rowIndex++)
                     {
                         Double nilai_sementara_col = lastValue_col + (counter_col * nilai_increment_col);
-                        // The column pass truncates to a whole number before formatting, so it
-                        // writes values such as "12.0".
-                        nilai_integer_col = (int)(nilai_sementara_col);
+                        // The column pass rounds to the nearest 0.5 before formatting, as the row
+                        // pass does.
+                        double values_set_point_col = Math.Round(nilai_sementara_col * 2) / 2;
 
                         counter_col++;
 
-                        dgv.Rows[rowIndex].Cells[colIndex].Value = nilai_integer_col.ToString("N1").Replace(",", ".");
+                        dgv.Rows[rowIndex].Cells[colIndex].Value = values_set_point_col.ToString("N1").Replace(",", ".");
                     }
                 }
             }
