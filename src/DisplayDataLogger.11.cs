@@ -483,6 +483,7 @@ namespace Tortabex
                 TextBox tb = e.Control as TextBox;
                 // Four characters cover the longest accepted value, such as "90.5".
                 tb.MaxLength = 4;
+                tb.TextChanged -= ignition_live_TextChanged;
                 tb.TextChanged += ignition_live_TextChanged;
                 if (tb != null)
                 {

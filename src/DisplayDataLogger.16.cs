@@ -495,6 +495,7 @@ namespace Tortabex
                 TextBox tb = e.Control as TextBox;
                 // Four characters are enough for "-100".
                 tb.MaxLength = 4;
+                tb.TextChanged -= new EventHandler(fuel2_imp_TextChanged_file);
                 tb.TextChanged += new EventHandler(fuel2_imp_TextChanged_file);
 
                 if (tb != null)

@@ -704,6 +704,7 @@ namespace Tortabex
                 TextBox tb = e.Control as TextBox;
                 // Five characters fit the widest allowed value, "20.00".
                 tb.MaxLength = 5;
+                tb.TextChanged -= new EventHandler(bm1_imp_TextChanged_file);
                 tb.TextChanged += new EventHandler(bm1_imp_TextChanged_file);
                 if (tb != null)
                 {

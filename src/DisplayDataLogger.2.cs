@@ -200,6 +200,7 @@ namespace Tortabex
                 TextBox tb = e.Control as TextBox;
                 // Because only digits are accepted, three characters cap a typed value at 999.
                 tb.MaxLength = 3;
+                tb.TextChanged -= new EventHandler(imp_TextChanged);
                 tb.TextChanged += new EventHandler(imp_TextChanged);
 
                 if (tb != null)
@@ -389,6 +390,7 @@ namespace Tortabex
             {
                 TextBox tb = e.Control as TextBox;
                 tb.MaxLength = 3;
+                tb.TextChanged -= new EventHandler(imp2_TextChanged);
                 tb.TextChanged += new EventHandler(imp2_TextChanged);
 
                 if (tb != null)
@@ -493,6 +495,7 @@ namespace Tortabex
             {
                 TextBox tb = e.Control as TextBox;
                 tb.MaxLength = 3;
+                tb.TextChanged -= new EventHandler(imp_TextChanged);
                 tb.TextChanged += new EventHandler(imp_TextChanged);
 
                 if (tb != null)

@@ -543,6 +543,7 @@ namespace Tortabex
                 TextBox tb = (TextBox)e.Control as TextBox;
                 // Four characters are enough for any value in range, such as "12.5" or "90.0".
                 tb.MaxLength = 4;
+                tb.TextChanged -= new EventHandler(ignition_imp_TextChanged_file1);
                 tb.TextChanged += new EventHandler(ignition_imp_TextChanged_file1);
                 if (tb != null)
                 {

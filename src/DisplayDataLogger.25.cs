@@ -304,6 +304,7 @@ namespace Tortabex
                 TextBox textBox = e.Control as TextBox;
                 // Four characters fit the widest valid entry, "-100".
                 textBox.MaxLength = 4;
+                textBox.TextChanged -= new EventHandler(map_imp_TextChanged_file);
                 textBox.TextChanged += new EventHandler(map_imp_TextChanged_file);
                 if (textBox != null)
                 {

@@ -357,6 +357,7 @@ namespace Tortabex
                 TextBox tb = e.Control as TextBox;
                 // Three digits allow up to 999; CellValidating narrows this to 0–720.
                 tb.MaxLength = 3;
+                tb.TextChanged -= new EventHandler(injector_imp_TextChanged_file1);
                 tb.TextChanged += new EventHandler(injector_imp_TextChanged_file1);
                 if (tb != null)
                 {
