@@ -55,8 +55,15 @@ namespace Tortabex.Protocol
                 {
                     Debug.WriteLine(System.Threading.Tasks.Task.CurrentId.ToString() + " " + DateTime.Now.ToString() + " Task Run complted _currentInterval : "
                         + _currentInterval.ToString());
-                    // An exception thrown here ends the loop and no later actions run.
-                    item();
+                    // An exception thrown here is logged and the loop goes on to the next action.
+                    try
+                    {
+                        item();
+                    }
+                    catch (Exception ex)
+                    {
+                        Debug.WriteLine(System.Threading.Tasks.Task.CurrentId.ToString() + " " + DateTime.Now.ToString() + " Task failed : " + ex);
+                    }
                     Debug.WriteLine(System.Threading.Tasks.Task.CurrentId.ToString() + " " + DateTime.Now.ToString() + " Task waiting complted _currentInterval : "
                         + _currentInterval.ToString());
                 }
