@@ -132,7 +132,7 @@ namespace Tortabex
 
                         if (!batas_logic)
                         {
-                            String str_nilai_increment = nilai_increment.ToString("R");
+                            String str_nilai_increment = nilai_increment.ToString("R", CultureInfo.InvariantCulture);
                             this.Invoke(new MethodInvoker(delegate ()
                             {
                                 cell.Value = str_nilai_increment;
@@ -159,7 +159,7 @@ namespace Tortabex
 
                         if (!batas_logic)
                         {
-                            String str_nilai_increment = nilai_increment.ToString("R");
+                            String str_nilai_increment = nilai_increment.ToString("R", CultureInfo.InvariantCulture);
                             this.Invoke(new MethodInvoker(delegate ()
                             {
                                 cell.Value = str_nilai_increment;
@@ -291,7 +291,7 @@ namespace Tortabex
 
                     if (!batas_logic)
                     {
-                        String str_nilai_increment = nilai_increment.ToString("R");
+                        String str_nilai_increment = nilai_increment.ToString("R", CultureInfo.InvariantCulture);
                         this.Invoke(new MethodInvoker(delegate ()
                         {
                             cell.Value = str_nilai_increment;
@@ -315,7 +315,7 @@ namespace Tortabex
 
                     if (!batas_logic)
                     {
-                        String str_nilai_decrement = nilai_decrement.ToString("R");
+                        String str_nilai_decrement = nilai_decrement.ToString("R", CultureInfo.InvariantCulture);
                         this.Invoke(new MethodInvoker(delegate ()
                         {
                             cell.Value = str_nilai_decrement;

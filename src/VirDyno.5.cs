@@ -153,7 +153,7 @@ namespace Tortabex
                     if (Out_of_range) continue;
                     // The "R" round-trip format writes back every digit of the float, so repeated
                     // steps do not drift from rounding.
-                    string nilai1 = nilai.ToString("R");
+                    string nilai1 = nilai.ToString("R", NumberFormatInfo.InvariantInfo);
                     this.Invoke((MethodInvoker)(() =>
                     {
                         cell.Value = nilai1;
@@ -183,7 +183,7 @@ namespace Tortabex
                         break;
                     }
                     if (Out_of_range) continue;
-                    string nilai1 = nilai.ToString("R");
+                    string nilai1 = nilai.ToString("R", NumberFormatInfo.InvariantInfo);
                     this.Invoke((MethodInvoker)(() =>
                     {
                         cell.Value = nilai1;
@@ -316,7 +316,7 @@ namespace Tortabex
                     break;
                 }
                 if (Out_of_range) continue;
-                string nilai1 = nilai.ToString("R");
+                string nilai1 = nilai.ToString("R", NumberFormatInfo.InvariantInfo);
                 this.Invoke((MethodInvoker)(() =>
                 {
                     cell.Value = nilai1;
@@ -344,7 +344,7 @@ namespace Tortabex
                     break;
                 }
                 if (Out_of_range) continue;
-                string nilai1 = nilai.ToString("R");
+                string nilai1 = nilai.ToString("R", NumberFormatInfo.InvariantInfo);
                 this.Invoke((MethodInvoker)(() =>
                 {
                     cell.Value = nilai1;

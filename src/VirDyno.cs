@@ -551,7 +551,7 @@ namespace Tortabex
                             // The "R" round-trip format keeps the float's full precision in the
                             // cell text, so 12.3 stepped up writes "13.3" rather than a rounded
                             // form.
-                            string hasil = f.ToString("R");
+                            string hasil = f.ToString("R", CultureInfo.InvariantCulture);
                             // Changed cells are painted orange to mark them as edited but not yet
                             // saved; Invoke keeps the write on the UI thread.
                             this.Invoke((MethodInvoker)delegate
@@ -582,7 +582,7 @@ namespace Tortabex
                         }
                         if (!melubihi_limit)
                         {
-                            string hasil = f.ToString("R");
+                            string hasil = f.ToString("R", CultureInfo.InvariantCulture);
                             this.Invoke((MethodInvoker)delegate
                             {
                                 cell.Value = hasil;
