@@ -200,6 +200,10 @@ namespace Tortabex.Tests
                 Assert.Equal("0", fuel.Rows[8].Cells[0].Value);
                 Assert.Equal(7.9296, v.Chart("chart1_bm1_file").Series[7].Points[8].YValues[0], 4);
                 Assert.Equal(4, v.Shown());
+
+                // A cell left empty, as a pasted empty spreadsheet cell leaves it, is reported.
+                fuel.Rows[9].Cells[0].Value = "";
+                Assert.StartsWith("Invalid value in grid: ", Assert.Single(Ui.Jawab(() => v.Click("menu_besar_implisit_bm1_file", "Save As BM"))));
             }
         }
 

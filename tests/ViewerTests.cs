@@ -139,6 +139,11 @@ namespace Tortabex.Tests
                 geser.Value = 16;
                 Assert.Equal(160, rpm.Points.Count);
                 Assert.Equal(Color.Red, live.Rows[20].Cells[56].Style.BackColor);
+                // A chart panned past the samples played keeps its range as the slider moves.
+                rpm.XAxis.Zoom(200, 280);
+                Ui.Field<PlotView>(v, "_rpmPlot").Refresh();
+                geser.Value = 12;
+                Assert.Equal(200, rpm.XAxis.ActualMinimum);
 
                 // Start resumes from the slider, not from the start, and Stop pauses.
                 geser.Value = 10;
@@ -229,6 +234,19 @@ namespace Tortabex.Tests
                 }
                 DataGridViewCell sel = ViewerSetup.Grid(v, "dgv_live").CurrentCell;
                 Assert.Equal("20,48", sel.RowIndex + "," + sel.ColumnIndex);
+
+                // A left press on the fuel line, off its points but nearer sample 101 than 102,
+                // edits sample 101: the live tables move to its cell (column 8; 102 is column 9).
+                Ui.Click(Ui.Field<CheckBox>(v, "CBfuel"));
+                Ui.DoEvents();
+                PlotView fuel = Ui.Field<PlotView>(v, "_fuelPlot");
+                LineSeries garis_fuel = Ui.Field<LineSeries>(v, "_fuelSeries");
+                fuel.Model.DefaultXAxis.Zoom(99, 104);
+                fuel.Refresh();
+                ScreenPoint a = garis_fuel.Transform(garis_fuel.Points[101]), b = garis_fuel.Transform(garis_fuel.Points[102]);
+                Ui.Kirim(fuel, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, (int)(a.X + (b.X - a.X) * 0.3), (int)(a.Y + (b.Y - a.Y) * 0.3), 0));
+                sel = ViewerSetup.Grid(v, "dgv_live").CurrentCell;
+                Assert.Equal("20,8", sel.RowIndex + "," + sel.ColumnIndex);
             }
         }
 
@@ -357,6 +375,13 @@ namespace Tortabex.Tests
                 Assert.Equal("6", Nilai(live, 12, 30));
                 Assert.Equal("5", Nilai(live, 12, 31));
                 Assert.Equal(Color.Orange, live.Rows[12].Cells[31].Style.ForeColor);
+                // A row copied from a spreadsheet ends with a line break, which pastes no row.
+                string bawah = Nilai(live, 15, 40);
+                Clipboard.SetText("7\t8\r\n");
+                ViewerSetup.Pilih(live, 14, 40);
+                Menu(v, "contextMenuStrip1", "Paste");
+                Assert.Equal("7", Nilai(live, 14, 40));
+                Assert.Equal(bawah, Nilai(live, 15, 40));
                 // Cells copied from the ignition table are refused.
                 ViewerSetup.Pilih(ViewerSetup.Grid(v, "dgv_live_ig"), 1, 1);
                 Menu(v, "contextMenuStrip2", "Copy");
