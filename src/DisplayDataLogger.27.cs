@@ -50,7 +50,7 @@ namespace Tortabex
                 {
                     minTps1 = ((tps * 5) - 5);
                 }
-                double afr = Convert.ToDouble(arr_data[5], CultureInfo.InvariantCulture);
+                double data_map = Convert.ToDouble(arr_data[5], CultureInfo.InvariantCulture);
                 // Raw speed code times 250 plus 1000, so code 4 gives 2000 and an axis of 1000 to
                 // 3000.
                 double rpm = Convert.ToDouble(arr_data[1]) * 250 + 1000;
@@ -59,9 +59,9 @@ namespace Tortabex
                 double IGPOS = Convert.ToDouble(arr_data[9], CultureInfo.InvariantCulture);
                 double IT = Convert.ToDouble(arr_data[8]);
                 double Vbat = Convert.ToDouble(arr_data[4], CultureInfo.InvariantCulture);
-                double suhuu = Convert.ToDouble(arr_data[2], CultureInfo.InvariantCulture);
-                double sensor_map = Convert.ToDouble(arr_data[3], CultureInfo.InvariantCulture);
-                double MAP = Math.Round(mapping_map((afr * 5) / 1023), 0);
+                double afr = Convert.ToDouble(arr_data[2], CultureInfo.InvariantCulture);
+                double eot = Convert.ToDouble(arr_data[3], CultureInfo.InvariantCulture);
+                double MAP = Math.Round(mapping_map((data_map * 5) / 1023), 0);
 
 
 
@@ -81,8 +81,8 @@ namespace Tortabex
                 maxBm = (int)BM + 2;
                 minMap = (int)MAP - 10;
                 maxMap = (int)MAP + 10;
-                minEot = (int)sensor_map - 10;
-                maxEot = (int)sensor_map + 10;
+                minEot = (int)eot - 10;
+                maxEot = (int)eot + 10;
                 minAfr = 8;
                 maxAfr = 18;
                 minBat = (int)Vbat - 2;
