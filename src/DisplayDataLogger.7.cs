@@ -612,8 +612,7 @@ namespace Tortabex
                     }
                     else
                     {
-                        int indexxx = sign_idx;
-                        jum_min = indexxx;
+                        jum_min = sign_idx;
                     }
 
                     int minn = 0, maxx = 1;

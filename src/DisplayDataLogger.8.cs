@@ -616,12 +616,9 @@ namespace Tortabex
             else
             {
                 // OK, the click wasn't right on the point.
-                // Take the nearest one anyway.
-                var index2 = index;
-
                 // If the click is 10 px or more from the nearest point, the nearest point is
                 // still taken.
-                indexOfPointToMoveIg = index2;
+                indexOfPointToMoveIg = index;
 
             }
 

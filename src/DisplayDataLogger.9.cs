@@ -46,8 +46,7 @@ namespace Tortabex
             }
             else
             {
-                int indexya = newIndex;
-                indexOfPointToMoveFuel = indexya;
+                indexOfPointToMoveFuel = newIndex;
             }
 
             _fuelSeries.LineStyle = LineStyle.DashDot;
