@@ -2830,41 +2830,41 @@ namespace Tortabex
 				// (16000 - 1000) / 250 + 1 = 61. Both grids must therefore hold at least 61 rows.
 				try
 				{
-				for (int i = 0; i < 61; i++)
-				{
-					// Both cells are parsed with the invariant culture, so they need "." as the
-					// decimal separator. A null or non-numeric cell throws here and stops the
-					// loop; the handlers are still attached again below.
-					double count_bm1 = Convert.ToDouble(imp_bm1_file.Rows[i].Cells[0].Value.ToString(), CultureInfo.InvariantCulture);
-					double lambda = Convert.ToDouble(imp_fuel2_file.Rows[i].Cells[0].Value.ToString(), CultureInfo.InvariantCulture);
-
-					// The fuel cell is a percentage change to the base value. For example, 12 with
-					// 5 gives 12 + 0.6 = 12.6, and 18 with 20 gives 21.6, which is capped to 20,
-					// the top of the chart's Y axis.
-					double map = count_bm1 + (count_bm1 * lambda / 100);
-					if (map > 20)
+					for (int i = 0; i < 61; i++)
 					{
-						map = 20;
+						// Both cells are parsed with the invariant culture, so they need "." as the
+						// decimal separator. A null or non-numeric cell throws here and stops the
+						// loop; the handlers are still attached again below.
+						double count_bm1 = Convert.ToDouble(imp_bm1_file.Rows[i].Cells[0].Value.ToString(), CultureInfo.InvariantCulture);
+						double lambda = Convert.ToDouble(imp_fuel2_file.Rows[i].Cells[0].Value.ToString(), CultureInfo.InvariantCulture);
+
+						// The fuel cell is a percentage change to the base value. For example, 12 with
+						// 5 gives 12 + 0.6 = 12.6, and 18 with 20 gives 21.6, which is capped to 20,
+						// the top of the chart's Y axis.
+						double map = count_bm1 + (count_bm1 * lambda / 100);
+						if (map > 20)
+						{
+							map = 20;
+						}
+
+						// "N2" formats in the current culture. Replacing "," with "." turns a
+						// decimal-comma result such as "12,60" into "12.60", so the invariant-culture
+						// reads above can parse it on the next press.
+						imp_bm1_file.Rows[i].Cells[0].Value = map.ToString("N2").Replace(",", ".");
+						// Zeroing the correction means a second press leaves the base map unchanged
+						// rather than applying the same percentage again.
+						imp_fuel2_file.Rows[i].Cells[0].Value = "0";
+
+						// Only the series picked last, pilih1_bm1_file, is updated, on both charts;
+						// point i matches grid row i.
+						chart1_bm1_file.Series[pilih1_bm1_file].Points[i].YValues[0] = map;
+						chart1_fuel2_file.Series[pilih1_bm1_file].Points[i].YValues[0] = 0;
 					}
 
-					// "N2" formats in the current culture. Replacing "," with "." turns a
-					// decimal-comma result such as "12,60" into "12.60", so the invariant-culture
-					// reads above can parse it on the next press.
-					imp_bm1_file.Rows[i].Cells[0].Value = map.ToString("N2").Replace(",", ".");
-					// Zeroing the correction means a second press leaves the base map unchanged
-					// rather than applying the same percentage again.
-					imp_fuel2_file.Rows[i].Cells[0].Value = "0";
-
-					// Only the series picked last, pilih1_bm1_file, is updated, on both charts;
-					// point i matches grid row i.
-					chart1_bm1_file.Series[pilih1_bm1_file].Points[i].YValues[0] = map;
-					chart1_fuel2_file.Series[pilih1_bm1_file].Points[i].YValues[0] = 0;
-				}
-
-				// Writing into a point's YValues array does not repaint the chart by itself, so
-				// both charts are redrawn once after the loop.
-				chart1_bm1_file.Refresh();
-				chart1_fuel2_file.Refresh();
+					// Writing into a point's YValues array does not repaint the chart by itself, so
+					// both charts are redrawn once after the loop.
+					chart1_bm1_file.Refresh();
+					chart1_fuel2_file.Refresh();
 				}
 				catch (Exception ex) when (ex is FormatException || ex is NullReferenceException || ex is OverflowException)
 				{
@@ -2872,8 +2872,8 @@ namespace Tortabex
 				}
 				finally
 				{
-                imp_fuel2_file.CellValueChanged += imp_fuel2_file_CellValueChanged;
-                imp_bm1_file.CellValueChanged += imp_bm1_file_CellValueChanged;
+                    imp_fuel2_file.CellValueChanged += imp_fuel2_file_CellValueChanged;
+                    imp_bm1_file.CellValueChanged += imp_bm1_file_CellValueChanged;
 				}
 
             };
