@@ -224,19 +224,19 @@ namespace Tortabex
         {
             int uncheck = 0;
             // Slot 0 must hold an integer string.
-            int xx = Convert.ToInt32(arr1_bm1_file[0]);
-            if (xx == 2)
+            int pilih = Convert.ToInt32(arr1_bm1_file[0]);
+            if (pilih == 2)
             {
                 uncheck = 1;
             }
-            else if (xx >= 5 && xx <= 90)
+            else if (pilih >= 5 && pilih <= 90)
             {
-                // For 5..90 in steps of 5 this equals xx/5 + 1, e.g. 35 → 595/85 = 7, +1 = 8,
+                // For 5..90 in steps of 5 this equals pilih/5 + 1, e.g. 35 → 595/85 = 7, +1 = 8,
                 // matching the switch below. 2 and 100 are off that step and get their own
                 // branches. 0 and any unmatched value leave index 0.
-                uncheck = (((17 * xx) / 85) + 1);
+                uncheck = (((17 * pilih) / 85) + 1);
             }
-            else if (xx == 100)
+            else if (pilih == 100)
             {
                 uncheck = 20;
             }
@@ -434,8 +434,7 @@ namespace Tortabex
                 double temp = chart1_bm1_file.Series[pilih1_bm1_file].Points[x].YValues[0];
                 // N2 follows the current culture; the comma is replaced so ganti_evaluate and the
                 // KeyDown steps can parse with the invariant culture.
-                string xx = temp.ToString("N2");
-                string result = xx.Replace(",", ".");
+                string result = temp.ToString("N2").Replace(",", ".");
                 imp_bm1_file.Rows[x].Cells[0].Value = result;
 
                 // pilih1_bm1_file indexes both charts; in this file pilih1_fuel2_file is always
@@ -759,10 +758,10 @@ namespace Tortabex
                 tolak_isi(imp_bm1_file, e);
                 return;
             }
-            float dxxx_bener = float.Parse(e.FormattedValue.ToString(), System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            float nilai = float.Parse(e.FormattedValue.ToString(), System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
             // The range is inclusive, so 0 and 20 are accepted. Cancel keeps the cell in edit mode
             // until a valid value is entered.
-            if (dxxx_bener > 20 || dxxx_bener < 0)
+            if (nilai > 20 || nilai < 0)
             {
                 MessageBox.Show("Set Value Range (0.00 - 20)", "Value Error",
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);

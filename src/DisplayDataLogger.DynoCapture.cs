@@ -601,12 +601,12 @@ namespace Tortabex
                 if (tps_filter.BackColor == Color.Pink)
                 {
                     int sign_idx = (int)Math.Round(e.HitTestResult.Index);
-                    ScreenPoint sign_aaa = _tpsSeries.Transform(_tpsSeries.Points[sign_idx]);
+                    ScreenPoint point = _tpsSeries.Transform(_tpsSeries.Points[sign_idx]);
                     int jum_min;
                     // e.HitTestResult.Index is fractional between points. A click within 10 px of
                     // the rounded point uses that point; otherwise it still uses the rounded
                     // point.
-                    if ((sign_aaa - e.Position).Length < 10)
+                    if ((point - e.Position).Length < 10)
                     {
                         jum_min = sign_idx;
                     }

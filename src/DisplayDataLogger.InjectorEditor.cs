@@ -18,19 +18,19 @@ namespace Tortabex
         {
             int ind = 0;
             // Slot 0 is the entry this method hides and then drops from the list.
-            int bb = Convert.ToInt32(arr1_file1[0]);
-            if (bb == 2)
+            int pilih = Convert.ToInt32(arr1_file1[0]);
+            if (pilih == 2)
             {
                 ind = 1;
             }
-            else if (bb >= 5 && bb <= 90)
+            else if (pilih >= 5 && pilih <= 90)
             {
-                // 17/85 is 1/5, so this is bb/5 + 1 with integer division: 5 gives 2, 10 gives 3,
+                // 17/85 is 1/5, so this is pilih/5 + 1 with integer division: 5 gives 2, 10 gives 3,
                 // 90 gives 19. Any value outside the listed cases leaves ind at 0 and so targets
                 // the 0 series.
-                ind = ((17 * bb) / 85) + 1;
+                ind = ((17 * pilih) / 85) + 1;
             }
-            else if (bb == 100)
+            else if (pilih == 100)
             {
                 ind = 20;
             }
@@ -177,8 +177,7 @@ namespace Tortabex
             for (int i = 0; i < 61; i++)
             {
                 // Math.Round rounds half to even by default, so 2.5 shows as 2 and 3.5 as 4.
-                double xx = Math.Round(chart1_file1.Series[pilih1_file1].Points[i].YValues[0]);
-                imp_inj_file1.Rows[i].Cells[0].Value = Convert.ToString(xx);
+                imp_inj_file1.Rows[i].Cells[0].Value = Convert.ToString(Math.Round(chart1_file1.Series[pilih1_file1].Points[i].YValues[0]));
             }
         }
         private void implisit_injector_click_file1(int cocok)
@@ -566,13 +565,13 @@ namespace Tortabex
         private void injector_imp_TextChanged_file1(object sender, EventArgs e)
         {
             int val = 0;
-            float yy = imp_inj_file1.CurrentCell.RowIndex;
+            int row = imp_inj_file1.CurrentCell.RowIndex;
             // Updates the chart on every keystroke while editing. Empty or unparsable text plots
             // as 0 until the cell is validated.
             int.TryParse((sender as TextBox).Text, out val);
             // The current row index is used as the point index; row i and point i are the same
             // rpm.
-            chart1_file1.Series[pilih1_file1].Points.ElementAt((int)yy).SetValueY(val);
+            chart1_file1.Series[pilih1_file1].Points.ElementAt(row).SetValueY(val);
             chart1_file1.Refresh();
         }
         private void Daywisegrid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)

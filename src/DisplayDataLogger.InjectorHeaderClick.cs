@@ -51,13 +51,13 @@ namespace Tortabex
                         // 1000 gives 6*1000/1500-4 = 0, 1250 gives 1, and 16000 gives 64-4 = 60.
                         // The division is always exact because i stays a multiple of 250.
                         // dgv_live_it therefore needs at least 61 columns and 21 rows.
-                        int jan1_4_dgv2 = 6 * i / 1500 - 4;
+                        int kolom = 6 * i / 1500 - 4;
                         // Every cell read here must hold integer text, because int.Parse throws on
                         // anything else and a null Value throws on ToString.
-                        int jan4_4_dgv2 = int.Parse(dgv_live_it.Rows[j].Cells[jan1_4_dgv2].Value.ToString());
+                        int nilai = int.Parse(dgv_live_it.Rows[j].Cells[kolom].Value.ToString());
 
                         //grafik axis impuls injector vs rpm:1000 sampai 16000
-                        chart1_file1.Series[j].Points.AddXY(i, jan4_4_dgv2);
+                        chart1_file1.Series[j].Points.AddXY(i, nilai);
                     }
                 }
 
