@@ -788,18 +788,8 @@ namespace Tortabex
                     // and highest selected rows give the row bounds. The loop still checks
                     // each row's own Selected flag.
                     DataGridViewSelectedCellCollection select = imp_bm1_file.SelectedCells;
-                    int index = select.Cast<DataGridViewCell>().Min(c => c.RowIndex);
-                    int index2 = select.Cast<DataGridViewCell>().Max(c => c.RowIndex);
-                    if (index > index2)
-                    {
-                        awal = index;
-                        akhir = index2;
-                    }
-                    else
-                    {
-                        awal = index2;
-                        akhir = index;
-                    }
+                    awal = select.Cast<DataGridViewCell>().Max(c => c.RowIndex);
+                    akhir = select.Cast<DataGridViewCell>().Min(c => c.RowIndex);
                 }
                 for (int i = akhir; i <= awal; i++)
                 {
@@ -853,18 +843,8 @@ namespace Tortabex
                 else
                 {
                     DataGridViewSelectedCellCollection select = imp_bm1_file.SelectedCells;
-                    int index = select.Cast<DataGridViewCell>().Min(c => c.RowIndex);
-                    int index2 = select.Cast<DataGridViewCell>().Max(c => c.RowIndex);
-                    if (index > index2)
-                    {
-                        awal = index;
-                        akhir = index2;
-                    }
-                    else
-                    {
-                        awal = index2;
-                        akhir = index;
-                    }
+                    awal = select.Cast<DataGridViewCell>().Max(c => c.RowIndex);
+                    akhir = select.Cast<DataGridViewCell>().Min(c => c.RowIndex);
                 }
                 for (int i = akhir; i <= awal; i++)
                 {

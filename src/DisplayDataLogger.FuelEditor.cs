@@ -587,19 +587,8 @@ namespace Tortabex
                     // SelectedCells is not ordered by row, so the lowest and highest selected rows
                     // give the low/high row range. Only rows inside that range that are
                     // actually selected change.
-                    int r4 = loop1.Cast<DataGridViewCell>().Min(c => c.RowIndex);
-                    int r5 = loop1.Cast<DataGridViewCell>().Max(c => c.RowIndex);
-
-                    if (r4 > r5)
-                    {
-                        r2 = r4;
-                        r3 = r5;
-                    }
-                    else
-                    {
-                        r2 = r5;
-                        r3 = r4;
-                    }
+                    r2 = loop1.Cast<DataGridViewCell>().Max(c => c.RowIndex);
+                    r3 = loop1.Cast<DataGridViewCell>().Min(c => c.RowIndex);
                 }
 
                 for (int i = r3; i <= r2; i++)
@@ -662,19 +651,8 @@ namespace Tortabex
                     DataGridViewSelectedCellCollection loop1 = default(DataGridViewSelectedCellCollection);
                     loop1 = imp_fuel2_file.SelectedCells;
 
-                    int r4 = loop1.Cast<DataGridViewCell>().Min(c => c.RowIndex);
-                    int r5 = loop1.Cast<DataGridViewCell>().Max(c => c.RowIndex);
-
-                    if (r4 > r5)
-                    {
-                        r2 = r4;
-                        r3 = r5;
-                    }
-                    else
-                    {
-                        r2 = r5;
-                        r3 = r4;
-                    }
+                    r2 = loop1.Cast<DataGridViewCell>().Max(c => c.RowIndex);
+                    r3 = loop1.Cast<DataGridViewCell>().Min(c => c.RowIndex);
                 }
 
                 for (int i = r3; i <= r2; i++)

@@ -377,18 +377,8 @@ namespace Tortabex
                     // SelectedCells is not ordered by row, so the lowest and highest selected rows
                     // give a low and high bound. The Selected check below skips unselected
                     // rows inside that span.
-                    var awal = oArray.Cast<DataGridViewCell>().Min(c => c.RowIndex);
-                    var akhir = oArray.Cast<DataGridViewCell>().Max(c => c.RowIndex);
-                    if (awal > akhir)
-                    {
-                        hasil1 = awal;
-                        hasil2 = akhir;
-                    }
-                    else
-                    {
-                        hasil1 = akhir;
-                        hasil2 = awal;
-                    }
+                    hasil1 = oArray.Cast<DataGridViewCell>().Max(c => c.RowIndex);
+                    hasil2 = oArray.Cast<DataGridViewCell>().Min(c => c.RowIndex);
                 }
                 for (int i = hasil2; i <= hasil1; i++)
                 {
@@ -442,18 +432,8 @@ namespace Tortabex
                 else
                 {
                     var oArray = imp_ign_file1.SelectedCells;
-                    var awal = oArray.Cast<DataGridViewCell>().Min(c => c.RowIndex);
-                    var akhir = oArray.Cast<DataGridViewCell>().Max(c => c.RowIndex);
-                    if (awal > akhir)
-                    {
-                        hasil1 = awal;
-                        hasil2 = akhir;
-                    }
-                    else
-                    {
-                        hasil1 = akhir;
-                        hasil2 = awal;
-                    }
+                    hasil1 = oArray.Cast<DataGridViewCell>().Max(c => c.RowIndex);
+                    hasil2 = oArray.Cast<DataGridViewCell>().Min(c => c.RowIndex);
                 }
                 for (int i = hasil2; i <= hasil1; i++)
                 {

@@ -422,18 +422,8 @@ namespace Tortabex
                     DataGridViewSelectedCellCollection selCells = imp_inj_file1.SelectedCells;
                     // SelectedCells follows the order of the selection, so the highest and lowest
                     // selected rows are taken, the highest in x and the lowest in y.
-                    int selFirstCellRowInd = selCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
-                    int selLastCellRowInd = selCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
-                    if (selFirstCellRowInd > selLastCellRowInd)
-                    {
-                        x = selFirstCellRowInd;
-                        y = selLastCellRowInd;
-                    }
-                    else
-                    {
-                        x = selLastCellRowInd;
-                        y = selFirstCellRowInd;
-                    }
+                    x = selCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
+                    y = selCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
                 }
                 // Only selected cells in column 0 inside the row span change. A cell whose result
                 // would leave 0–720 keeps its value while the other cells still step.
@@ -480,18 +470,8 @@ namespace Tortabex
                 else
                 {
                     DataGridViewSelectedCellCollection selCells = imp_inj_file1.SelectedCells;
-                    int selFirstCellRowInd = selCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
-                    int selLastCellRowInd = selCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
-                    if (selFirstCellRowInd > selLastCellRowInd)
-                    {
-                        y = selFirstCellRowInd;
-                        x = selLastCellRowInd;
-                    }
-                    else
-                    {
-                        y = selLastCellRowInd;
-                        x = selFirstCellRowInd;
-                    }
+                    y = selCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
+                    x = selCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
                 }
                 // The same step as Ctrl+Up in the other direction. In this branch x is the lowest
                 // row and y the highest, the reverse of the Up branch.

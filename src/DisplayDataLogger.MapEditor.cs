@@ -374,18 +374,8 @@ namespace Tortabex
                     // SelectedCells is not sorted, so the lowest and highest selected rows are
                     // taken to get a span that runs upward.
                     var selectedCells = imp_map_file.SelectedCells;
-                    var id1 = selectedCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
-                    var id2 = selectedCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
-                    if (id1 > id2)
-                    {
-                        last = id1;
-                        first = id2;
-                    }
-                    else
-                    {
-                        last = id2;
-                        first = id1;
-                    }
+                    last = selectedCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
+                    first = selectedCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
 
                 }
 
@@ -435,18 +425,8 @@ namespace Tortabex
                 else
                 {
                     var selectedCells = imp_map_file.SelectedCells;
-                    var id1 = selectedCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
-                    var id2 = selectedCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
-                    if (id1 > id2)
-                    {
-                        last = id1;
-                        first = id2;
-                    }
-                    else
-                    {
-                        last = id2;
-                        first = id1;
-                    }
+                    last = selectedCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
+                    first = selectedCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
 
                 }
 
@@ -576,18 +556,8 @@ namespace Tortabex
                     else
                     {
                         var selectedCells = imp_ign_file1.SelectedCells;
-                        var id1 = selectedCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
-                        var id2 = selectedCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
-                        if (id1 > id2)
-                        {
-                            last = id1;
-                            first = id2;
-                        }
-                        else
-                        {
-                            last = id2;
-                            first = id1;
-                        }
+                        last = selectedCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
+                        first = selectedCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
 
                     }
 
@@ -649,18 +619,8 @@ namespace Tortabex
                     else
                     {
                         var selectedCells = imp_ign_file1.SelectedCells;
-                        var id1 = selectedCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
-                        var id2 = selectedCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
-                        if (id1 > id2)
-                        {
-                            last = id1;
-                            first = id2;
-                        }
-                        else
-                        {
-                            last = id2;
-                            first = id1;
-                        }
+                        last = selectedCells.Cast<DataGridViewCell>().Max(c => c.RowIndex);
+                        first = selectedCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
 
                     }
 

@@ -65,18 +65,8 @@ namespace Tortabex
                         // SelectedCells, ordered so bawah is the smaller. Each row inside is
                         // still checked, so unselected rows in between are skipped.
                         DataGridViewSelectedCellCollection a = imp_fuel2_file.SelectedCells;
-                        int row1 = a.Cast<DataGridViewCell>().Min(c => c.RowIndex);
-                        int row2 = a.Cast<DataGridViewCell>().Max(c => c.RowIndex);
-                        if (row1 > row2)
-                        {
-                            atas = row1;
-                            bawah = row2;
-                        }
-                        else
-                        {
-                            atas = row2;
-                            bawah = row1;
-                        }
+                        atas = a.Cast<DataGridViewCell>().Max(c => c.RowIndex);
+                        bawah = a.Cast<DataGridViewCell>().Min(c => c.RowIndex);
                     }
                     for (int i = bawah; i <= atas; i++)
                     {
@@ -139,18 +129,8 @@ namespace Tortabex
                     else
                     {
                         DataGridViewSelectedCellCollection a = imp_fuel2_file.SelectedCells;
-                        int row1 = a.Cast<DataGridViewCell>().Min(c => c.RowIndex);
-                        int row2 = a.Cast<DataGridViewCell>().Max(c => c.RowIndex);
-                        if (row1 > row2)
-                        {
-                            atas = row1;
-                            bawah = row2;
-                        }
-                        else
-                        {
-                            atas = row2;
-                            bawah = row1;
-                        }
+                        atas = a.Cast<DataGridViewCell>().Max(c => c.RowIndex);
+                        bawah = a.Cast<DataGridViewCell>().Min(c => c.RowIndex);
                     }
                     for (int i = bawah; i <= atas; i++)
                     {
