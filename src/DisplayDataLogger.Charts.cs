@@ -603,24 +603,7 @@ namespace Tortabex
             // Get the index of the nearest point
             // HitTest has been performed by the parent Series.
             // Get the result from HitTestResult
-            var index = (int)Math.Round(e.HitTestResult.Index);
-            // Transform to screen coordinate
-            ScreenPoint point = _igSeries.Transform(_igSeries.Points[index]);
-            // Note: e.Position is the position of the click.
-
-            // If the distance is within our threshold (10 device-independent pixels), take that point.
-            if ((point - e.Position).Length < 10)
-            {
-                indexOfPointToMoveIg = index;
-            }
-            else
-            {
-                // OK, the click wasn't right on the point.
-                // If the click is 10 px or more from the nearest point, the nearest point is
-                // still taken.
-                indexOfPointToMoveIg = index;
-
-            }
+            indexOfPointToMoveIg = (int)Math.Round(e.HitTestResult.Index);
 
             // tipe garis sekarang
             _igSeries.LineStyle = LineStyle.DashDot;

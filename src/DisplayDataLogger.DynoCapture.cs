@@ -600,20 +600,9 @@ namespace Tortabex
             {
                 if (tps_filter.BackColor == Color.Pink)
                 {
-                    int sign_idx = (int)Math.Round(e.HitTestResult.Index);
-                    ScreenPoint point = _tpsSeries.Transform(_tpsSeries.Points[sign_idx]);
-                    int jum_min;
-                    // e.HitTestResult.Index is fractional between points. A click within 10 px of
-                    // the rounded point uses that point; otherwise it still uses the rounded
-                    // point.
-                    if ((point - e.Position).Length < 10)
-                    {
-                        jum_min = sign_idx;
-                    }
-                    else
-                    {
-                        jum_min = sign_idx;
-                    }
+                    // e.HitTestResult.Index is fractional between points; the click uses the
+                    // rounded point, however far it is from it.
+                    int jum_min = (int)Math.Round(e.HitTestResult.Index);
 
                     int minn = 0, maxx = 1;
                     int step = jum_min;

@@ -35,19 +35,8 @@ namespace Tortabex
             pengingat_minimum_fuel = minF;
 
             // HitTestResult.Index is fractional when the click falls between two points, so it is
-            // rounded to the nearest one. If the press is within 10 pixels of that point on screen
-            // it is taken as is; otherwise the nearest point is still taken.
-            int newIndex = (int)Math.Round(e.HitTestResult.Index);
-            var oldPoint = _fuelSeries.Transform(_fuelSeries.Points[newIndex]);
-
-            if ((oldPoint - e.Position).Length < 10)
-            {
-                indexOfPointToMoveFuel = newIndex;
-            }
-            else
-            {
-                indexOfPointToMoveFuel = newIndex;
-            }
+            // rounded to the nearest one, however far the press is from it.
+            indexOfPointToMoveFuel = (int)Math.Round(e.HitTestResult.Index);
 
             _fuelSeries.LineStyle = LineStyle.DashDot;
 
