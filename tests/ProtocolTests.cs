@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Tortabex.Protocol;
 using Xunit;
 
@@ -34,6 +36,22 @@ namespace Tortabex.Tests
 
             List<KeyValuePair<int, string>> pattern = protocol.GetPatternPrepare(3).ToList();
             Assert.Equal(Enumerable.Range(1, 19).Select(r => "3;" + r), pattern.Select(c => c.Value));
+        }
+
+        [Fact]
+        public void AFailedRunFreesTheLinkAndStopWithNoRunIsHarmless()
+        {
+            CommManagement comm = new CommManagement(new SerialCommHandler(new LinkPalsu(), false, false));
+            comm.StopProcess();
+            // A run over live data with no queue fails; the next run still gets the link.
+            Assert.Throws<AggregateException>(() => comm.BulkCommandProcess(TimeSpan.FromSeconds(5), new LiveData()));
+            LiveData live = new LiveData();
+            Task<string[]> log = Task.Run(() => comm.BulkReceiveProcess((int)CommandList.ReadCommand.READ_LOGGER_ALL_PARAMS, "", "#", TimeSpan.FromSeconds(5), live, 0));
+            Assert.True(log.Wait(5000));
+            // Unanswered, the download gives nothing, and its status went to its own live data.
+            Assert.Null(log.Result);
+            Assert.Equal("Ready", live.InstanceStatus);
+            comm.StopProcess();
         }
     }
 }

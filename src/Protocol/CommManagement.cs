@@ -9,6 +9,7 @@ namespace Tortabex.Protocol
     public class CommManagement
     {
         bool serialComBusy = false;
+        readonly object linkLock = new object();
         public bool SerialComBusy {
             get
             {
@@ -28,7 +29,7 @@ namespace Tortabex.Protocol
             }
         }
 
-        // Until a bulk command run sets its own, the status goes to this one.
+        // Until a run sets its own, the status goes to this one.
         LiveData activeLiveData = new LiveData();
         int commandOut = 0;
         public int CommandOut { get => commandOut; set => commandOut = value; }
@@ -45,7 +46,32 @@ namespace Tortabex.Protocol
         return hex.ToString("X") ?? "";
         }
         public void StopProcess() {
-            processToken.Cancel();
+            try
+            {
+                processToken?.Cancel();
+            }
+            catch (ObjectDisposedException)
+            {
+                // The last run is over and its token released: there is nothing to stop.
+            }
+        }
+
+        /// <summary>
+        /// Takes the link for a run when it is free: the check and the busy flag are set under one
+        /// lock, so two runs started at once cannot both take it. The run's status goes to liveData.
+        /// </summary>
+        private bool TakeLink(LiveData liveData)
+        {
+            lock (linkLock)
+            {
+                if (serialComBusy)
+                {
+                    return false;
+                }
+                activeLiveData = liveData;
+                SerialComBusy = true;
+                return true;
+            }
         }
 
         public CommManagement(SerialCommHandler handler) {
@@ -68,18 +94,15 @@ namespace Tortabex.Protocol
                   
                     // Polls every 100 ms until the link is free, so only one bulk run holds it at
                     // a time.
-                    while (SerialComBusy) {
+                    while (!TakeLink(liveData)) {
                         await Task.Delay(100);
                        
                         //Make sure other command is all done. 
                     }
-                    activeLiveData = liveData;
-                    SerialComBusy = true;
                     try
                     {
                         totalCoomandQueue = liveData.BulkCommandQueue.Count;
-                        // Stored so StopProcess can cancel the run in progress. It throws if
-                        // called before any run has started.
+                        // Stored so StopProcess can cancel the run in progress.
                         processToken = tokenSource;
                         while (liveData.BulkCommandQueue.Count > 0)
                         {
@@ -139,10 +162,15 @@ namespace Tortabex.Protocol
                         SerialComBusy = false;
                         Console.WriteLine("BulkCommandTimeout retry timeout");
                     }
+                    catch (Exception)
+                    {
+                        // Any other failure frees the link too; Wait rethrows it to the caller.
+                        SerialComBusy = false;
+                        throw;
+                    }
 
                 }, tokenSource.Token);
-                // Blocks the caller until the run ends. Busy is cleared here too, because the
-                // catch blocks only clear it for the two handled exceptions.
+                // Blocks the caller until the run ends.
                 t.Wait();
                 SerialComBusy = false;
             }
@@ -170,12 +198,11 @@ namespace Tortabex.Protocol
             {
                 Task t = Task.Run(async () =>
                 {
-                    while (SerialComBusy)
+                    while (!TakeLink(liveData))
                     {
                         await Task.Delay(100);
                         //Make sure other command is all done. 
                     }
-                    SerialComBusy = true;
                     await Task.Delay(delayTask);
                     // Incoming text must be routed into bulkReceiveBuffer before the command goes
                     // out. Otherwise early reply data is lost.
