@@ -49,12 +49,11 @@ namespace Tortabex
                             var ser = ((LineSeries)series);
 
                             //calculate delta value
-                            var maxPoint = ((DataPointSeries)ser).Points.FirstOrDefault(point => point.X > maxX);
-                            // FirstOrDefault returns the first point strictly right of each edge,
-                            // not the nearest one; with no such point it yields a default point
-                            // (0,0), so dragging past the last sample makes the slope come from
-                            // zero.
-                            var minPoint = ((DataPointSeries)ser).Points.FirstOrDefault(point => point.X > minX);
+                            // Each edge takes the first point strictly right of it, not the nearest
+                            // one; an edge past the last sample takes the last sample.
+                            var last = ((DataPointSeries)ser).Points.LastOrDefault();
+                            var maxPoint = ((DataPointSeries)ser).Points.FirstOrDefault(point => point.X > maxX || point.Equals(last));
+                            var minPoint = ((DataPointSeries)ser).Points.FirstOrDefault(point => point.X > minX || point.Equals(last));
                             var deltaY = maxPoint.Y - minPoint.Y;
 
                             //SLOPE
@@ -163,8 +162,8 @@ namespace Tortabex
 
                                 e.Node.Checked = true;
 
-                                // After the rename, every checked .cap node is charted and listed
-                                // again, so nodes that were already shown are added a second time.
+                                // After the rename, every checked .cap node is charted and listed;
+                                // nodes already shown are skipped by AddData and ListViewItemAdd.
                                 foreach (TreeNode MyCheckedNode in treeView1.Nodes)
                                 {
                                     if (MyCheckedNode.Checked && ((string)MyCheckedNode.Tag).EndsWith(".cap", true, CultureInfo.DefaultThreadCurrentCulture))
@@ -276,7 +275,7 @@ namespace Tortabex
         private void treeView1_AfterCheck(object sender, TreeViewEventArgs e)
         {
             // In the non-compare view this reconciles every node with the list, not just e.Node;
-            // checked nodes are added again each time a check changes.
+            // checked nodes already listed and charted are left as they are.
             if (!CompareFile.Checked && (dasarChart.RowStyles[0].Height > 5))
             {
                 foreach (TreeNode MyCheckedNode in treeView1.Nodes)
@@ -315,7 +314,7 @@ namespace Tortabex
 
                 // The node is removed from the tree only when its file exists; a node whose file
                 // is already gone stays in the tree.
-                if ((d == DialogResult.OK) && File.Exists((string)t1.SelectedNode.Tag))
+                if ((d == DialogResult.OK) && t1.SelectedNode != null && File.Exists((string)t1.SelectedNode.Tag))
                 {
                     File.Delete((string)t1.SelectedNode.Tag);
                     t1.Nodes.Remove(t1.SelectedNode);
@@ -333,7 +332,9 @@ namespace Tortabex
         private void ListViewItemAdd(string path)
         {
             string fileName = Path.GetFileName(path);
-            if (fileName != null && fileName.EndsWith(".cap", true, CultureInfo.DefaultThreadCurrentCulture))
+            // A run already listed is not listed again, as the chart does not chart it twice.
+            if (fileName != null && fileName.EndsWith(".cap", true, CultureInfo.DefaultThreadCurrentCulture)
+                && !nListView1.Items.Cast<ListViewItem>().Any(item => item.SubItems[2].Text == path))
             {
                 DirectoryInfo di = new DirectoryInfo(path);
                 var nLvi = new ListViewItem(Path.GetFileName(path));

@@ -158,10 +158,10 @@ namespace Tortabex
 
                 //query AnnoXvalue
                 var annoXvalues =
-                    plotView.ActualModel.Annotations.SkipWhile(
+                    plotView.ActualModel.Annotations.Where(
                         annotation =>
-                            annotation.Tag as string == "AnnoX" || annotation.Tag as string == "AFRTag" ||
-                            annotation.Tag as string == "AnnoXvalue");
+                            !(annotation.Tag as string == "AnnoX" || annotation.Tag as string == "AFRTag" ||
+                            annotation.Tag as string == "AnnoXvalue"));
                 // The set is materialised before removal, because removing from the collection
                 // while the lazy query still enumerates it would fail.
                 var annoXvalues1 = annoXvalues as Annotation[] ?? annoXvalues.ToArray();
@@ -259,13 +259,10 @@ namespace Tortabex
                                 else
                                 {
                                     // If neither segment holds the cursor, the window moves one
-                                    // sample to the right. The bound check repeats the original
-                                    // result.Index, not the new roundIndex, so roundIndex+1 can
-                                    // reach Length and throw. If neither shifted segment matches
-                                    // either, selectPoint stays at its default (0,0) and a label
-                                    // is still added there.
+                                    // sample to the right, within the same bounds. If neither
+                                    // shifted segment holds it either, no label is added.
                                     roundIndex++;
-                                    if (result.Index > seriesLineToArray.Length - 2 || result.Index < 1)
+                                    if (roundIndex > seriesLineToArray.Length - 2 || roundIndex < 1)
                                         return;
                                     tankPointA = seriesLineToArray[roundIndex - 1];
                                     tankPointB = seriesLineToArray[roundIndex];
@@ -290,6 +287,8 @@ namespace Tortabex
                                         selectPoint = new DataPoint(b.X, roundY);
                                         Console.WriteLine("Empat : " + b.X + " ; " + roundY);
                                     }
+                                    else
+                                        return;
                                 }
 
                                 var anno2 = plotView.Model.Annotations;
@@ -338,9 +337,9 @@ namespace Tortabex
 
                 //query AnnoXvalue
                 var annoXvalues =
-                    plotView.Model.Annotations.SkipWhile(
+                    plotView.Model.Annotations.Where(
                         annotation =>
-                            annotation.Tag as string == "AnnoX" || annotation.Tag as string == "RectangleAnno");
+                            !(annotation.Tag as string == "AnnoX" || annotation.Tag as string == "RectangleAnno"));
                 var annoXvalues1 = annoXvalues as Annotation[] ?? annoXvalues.ToArray();
                 var remove = new List<Annotation>();
                 foreach (var item in annoXvalues1)
@@ -413,7 +412,7 @@ namespace Tortabex
                             else
                             {
                                 roundIndex++;
-                                if (result.Index > seriesLineToArray.Length - 2 || result.Index < 1)
+                                if (roundIndex > seriesLineToArray.Length - 2 || roundIndex < 1)
                                     return;
                                 tankPointA = seriesLineToArray[roundIndex - 1];
                                 tankPointB = seriesLineToArray[roundIndex];
@@ -436,6 +435,8 @@ namespace Tortabex
                                     // y = (x - x1) * (y2 - y1) / (x2 - x1) + y1
                                     selectPoint = new DataPoint(maxx, roundMaxY);
                                 }
+                                else
+                                    return;
                             }
 
                             var anno2 = plotView.Model.Annotations;
@@ -505,7 +506,7 @@ namespace Tortabex
                             else
                             {
                                 roundIndex1++;
-                                if (result1.Index > seriesLineToArray.Length - 2 || result1.Index < 1)
+                                if (roundIndex1 > seriesLineToArray.Length - 2 || roundIndex1 < 1)
                                     return;
                                 tankPointA1 = seriesLineToArray[roundIndex1 - 1];
                                 tankPointB1 = seriesLineToArray[roundIndex1];
@@ -528,6 +529,8 @@ namespace Tortabex
                                     // y = (x - x1) * (y2 - y1) / (x2 - x1) + y1
                                     selectPoint1 = new DataPoint(maxx, roundMaxY);
                                 }
+                                else
+                                    return;
                             }
 
                             var anno = plotView.Model.Annotations;

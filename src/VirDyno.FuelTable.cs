@@ -853,7 +853,7 @@ namespace Tortabex
                                         cell.Value = value;
                                     }));
                                 }
-                                cell.Style.ForeColor = Color.Orange;
+                                this.Invoke((MethodInvoker)(() => cell.Style.ForeColor = Color.Orange));
                             }
                         }
                         if (alert != null)

@@ -100,6 +100,11 @@ namespace Tortabex.Tests
             return plot.Model.Series.Select(s => s.Title).ToArray();
         }
 
+        private static string[] Daftar(Dyno d)
+        {
+            return d.F<ListView>("nListView1").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray();
+        }
+
         [Fact]
         public void AFullThrottleRangeIsCapturedListedAndPlottedAsLogged()
         {
@@ -159,6 +164,7 @@ namespace Tortabex.Tests
 
                 d.Tree.Nodes[0].Checked = true;
                 Assert.Equal(new[] { "run1_Capture001", "run1_Capture000" }, Judul(d.Afr));
+                Assert.Equal(new[] { d.Cap(1), d.Cap(0) }, Daftar(d));
                 d.Tree.Nodes[1].Checked = false;
                 Assert.Equal(new[] { "run1_Capture000" }, Judul(d.Afr));
                 Assert.Equal(60, Titik(d.Afr, 0).Count);
@@ -339,6 +345,12 @@ namespace Tortabex.Tests
                 RectangleAnnotation rentang = combo.Model.Annotations.OfType<RectangleAnnotation>().Single();
                 Assert.Equal(6.0, rentang.MinimumX, 1);
                 Assert.Equal(10.0, rentang.MaximumX, 1);
+                // Dragged past the run's last sample, the slope ends at that sample.
+                Ui.Kirim(combo, "OnMouseDown", diCombo(6.0));
+                Ui.Kirim(combo, "OnMouseMove", diCombo(14.0));
+                Ui.Kirim(combo, "OnMouseUp", diCombo(14.0));
+                double miring = (afrRpm.Points.Last().Y - afrRpm.Points.First(p => p.X > rentang.MinimumX).Y) / (rentang.MaximumX - rentang.MinimumX);
+                Assert.Equal(afrRpm.ToolTip + " = " + miring.ToString("F5") + " Av", afrRpm.Title);
                 d.F<ToolStripButton>("ChartJoin").PerformClick();
                 Assert.Equal(100F, dasar.RowStyles[0].Height);
 
@@ -475,6 +487,7 @@ namespace Tortabex.Tests
                 Assert.Equal(baru, tree.Nodes[0].Tag);
                 Assert.Equal(new[] { baru }, Directory.GetFiles(d.Folder, "*.cap"));
                 Assert.Equal(new[] { "run1_fast" }, Judul(d.Afr));
+                Assert.Equal(new[] { baru }, Daftar(d));
 
                 // Delete asks first; Cancel keeps the capture, OK removes it.
                 Assert.Single(Ui.Jawab(() => Ui.Kirim(tree, "OnKeyDown", new KeyEventArgs(Keys.Delete)), DialogResult.Cancel));
@@ -483,6 +496,8 @@ namespace Tortabex.Tests
                 Assert.False(File.Exists(baru));
                 Assert.Empty(tree.Nodes);
                 Assert.Empty(d.Afr.Model.Series);
+                // With no node left to delete, OK deletes nothing.
+                Assert.Single(Ui.Jawab(() => Ui.Kirim(tree, "OnKeyDown", new KeyEventArgs(Keys.Delete)), DialogResult.OK));
             }
         }
     }
