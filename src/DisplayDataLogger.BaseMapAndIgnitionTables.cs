@@ -501,7 +501,7 @@ namespace Tortabex
             }
 
             // checks to make sure only 1 decimal is allowed
-            if (e.KeyChar == '.' && (sender as TextBox).Text.IndexOf('.') > -1)
+            if (e.KeyChar == '.' && (sender as TextBox)?.Text.IndexOf('.') > -1)
             {
                 e.Handled = true;
             }

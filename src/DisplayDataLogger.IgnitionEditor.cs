@@ -541,7 +541,7 @@ namespace Tortabex
                 e.Handled = true;
             }
             // Allows only one decimal point in the editor.
-            if (e.KeyChar == '.' && (sender as TextBox).Text.IndexOf('.') > -1)
+            if (e.KeyChar == '.' && (sender as TextBox)?.Text.IndexOf('.') > -1)
             {
                 e.Handled = true;
             }

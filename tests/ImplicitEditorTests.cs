@@ -217,6 +217,8 @@ namespace Tortabex.Tests
                 Assert.Equal(5, v.Shown());
                 DataGridView imp = v.Grid("imp_ign_file1");
                 Assert.Equal("7.0", imp.Rows[3].Cells[0].Value);
+                // A dot typed while the grid itself has the focus.
+                Ui.Kirim(imp, "OnKeyPress", new KeyPressEventArgs('.'));
 
                 Assert.Equal(0, Ketik(imp, 3, "12.5"));
                 double geser = Geser(v.Chart("chart_file1"), 7, 5, 20, Ui.Field<ToolTip>(v.Logger, "tooltip_file1"));

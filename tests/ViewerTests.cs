@@ -409,6 +409,8 @@ namespace Tortabex.Tests
             {
                 DisplayDataLogger v = p.Viewer;
                 DataGridView ig = ViewerSetup.Grid(v, "dgv_live_ig");
+                // A dot typed while the grid itself has the focus.
+                Ui.Kirim(ig, "OnKeyPress", new KeyPressEventArgs('.'));
                 ViewerSetup.Pilih(ig, 3, 4, 3, 5);
                 List<string> dialog = Ui.Jawab(() => Menu(v, "contextMenuStrip2", "Set Value"), "12.3", DialogResult.OK, "12.5");
                 Assert.Equal(new[] { "Set Value", "Set Value Range (0.0 - 90.0) step 0.5", "Set Value" }, dialog);
