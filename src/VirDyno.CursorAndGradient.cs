@@ -262,7 +262,7 @@ namespace Tortabex
                                     // sample to the right, within the same bounds. If neither
                                     // shifted segment holds it either, no label is added.
                                     roundIndex++;
-                                    if (roundIndex > seriesLineToArray.Length - 2 || roundIndex < 1)
+                                    if (roundIndex > seriesLineToArray.Length - 2)
                                         return;
                                     tankPointA = seriesLineToArray[roundIndex - 1];
                                     tankPointB = seriesLineToArray[roundIndex];
@@ -412,7 +412,7 @@ namespace Tortabex
                             else
                             {
                                 roundIndex++;
-                                if (roundIndex > seriesLineToArray.Length - 2 || roundIndex < 1)
+                                if (roundIndex > seriesLineToArray.Length - 2)
                                     return;
                                 tankPointA = seriesLineToArray[roundIndex - 1];
                                 tankPointB = seriesLineToArray[roundIndex];
@@ -506,7 +506,7 @@ namespace Tortabex
                             else
                             {
                                 roundIndex1++;
-                                if (roundIndex1 > seriesLineToArray.Length - 2 || roundIndex1 < 1)
+                                if (roundIndex1 > seriesLineToArray.Length - 2)
                                     return;
                                 tankPointA1 = seriesLineToArray[roundIndex1 - 1];
                                 tankPointB1 = seriesLineToArray[roundIndex1];
